@@ -1,0 +1,26 @@
+namespace MainPage
+{
+    using Microsoft.Win32;
+    using System.Drawing.Printing;
+    using System.Security;
+    using System.Security.Cryptography;
+    using System.Windows;
+    using System.Windows.Controls;
+
+    static class Win32Item
+    {
+        /// <summary>
+        /// Shows a Windows Forms save dialog. Callers can detect a cancel only from the returned
+        /// path, which stays empty unless a file was chosen.
+        /// </summary>
+        internal static string Savefile(string filter, string Floder)
+        {
+            System.Windows.Forms.SaveFileDialog O = new System.Windows.Forms.SaveFileDialog();
+            O.InitialDirectory = Floder;
+
+            O.ShowDialog();
+
+            return O.FileName;
+        }
+    }
+}
