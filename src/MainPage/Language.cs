@@ -409,6 +409,41 @@ namespace MainPage
         /// <param name="Handle">device handle.</param>
         static internal void CloseHandle(IntPtr Handle)
         {
+            NativeMethods.CloseHandle(Handle);
+        }
+
+        /// <summary>
+        /// Reads a WM_INPUT message. [0] header: size, type (0 mouse, 1 keyboard, 2 HID), hDevice,
+        /// wParam. [1] mouse: ButtonData, ButtonFlags, ExtraInformation, Flags, LastX, LastY,
+        /// RawButtons. [2] keyboard: ExtraInformation, Flags, MakeCode, Message, Reserved, VKey.
+        /// [3] HID: the first report bytes (up to 8) as one little-endian number.
+        /// </summary>
+        /// <param name="lParam">the message's lParam</param>
+        internal static System.Collections.ArrayList[] GetRawData(IntPtr lParam)
+        {
+            System.Collections.ArrayList[] Data = { new(), new(), new(), new() };
+            int Header = 8 + 2 * IntPtr.Size;
+            uint Size = 0;
+            NativeMethods.GetRawInputData(lParam, 0x10000003, IntPtr.Zero, ref Size, (uint)Header);
+            IntPtr P = Marshal.AllocHGlobal((int)Size);
+            NativeMethods.GetRawInputData(lParam, 0x10000003, P, ref Size, (uint)Header);
+            int Type = Marshal.ReadInt32(P);
+            Data[0].AddRange(new object[] { Marshal.ReadInt32(P, 4), Type, Marshal.ReadIntPtr(P, 8), Marshal.ReadIntPtr(P, 8 + IntPtr.Size) });
+            IntPtr D = P + Header;
+            if (Type == 0)
+                Data[1].AddRange(new object[] { (ushort)Marshal.ReadInt16(D, 6), (ushort)Marshal.ReadInt16(D, 4), Marshal.ReadInt32(D, 20), (ushort)Marshal.ReadInt16(D), Marshal.ReadInt32(D, 12), Marshal.ReadInt32(D, 16), Marshal.ReadInt32(D, 8) });
+            else if (Type == 1)
+                Data[2].AddRange(new object[] { Marshal.ReadInt32(D, 12), (ushort)Marshal.ReadInt16(D, 2), (ushort)Marshal.ReadInt16(D), Marshal.ReadInt32(D, 8), (ushort)Marshal.ReadInt16(D, 4), (ushort)Marshal.ReadInt16(D, 6) });
+            else if (Type == 2)
+            {
+                // RAWHID: dwSizeHid, dwCount, then the report bytes.
+                ulong Report = 0;
+                for (int i = Math.Min(Marshal.ReadInt32(D), 8) - 1; i >= 0; i--)
+                    Report = (Report << 8) | Marshal.ReadByte(D, 8 + i);
+                Data[3].Add(Report);
+            }
+            Marshal.FreeHGlobal(P);
+            return Data;
         }
 
         /// <summary>
