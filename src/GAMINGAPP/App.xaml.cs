@@ -20,7 +20,6 @@ namespace GAMINGAPP
             if (e.Args.Count() > 0)
             {
                 String[] MyArgs = new String[e.Args.Count()];
-                Args = new String[e.Args.Count()];
 
                 for (int i = 0; e.Args.Count() > i; i++)
                 { MyArgs[i] = e.Args[i]; }

@@ -253,11 +253,12 @@ namespace GAMINGAPP
                     }
                     Update = new WindowControl.FirmwareUpdate.DS300(System.Convert.ToInt32(Define.DeviceVID, 16), System.Convert.ToInt32(Define.DevicePID, 16), Text137);
                     // Profile switching by foreground application is stopped while the bootloader
-                    // update runs.
+                    // update runs, and started again when the dialog has closed.
                     LinkToProgram.Stop();
                     MouseX.Enabled = false;
                     Update.ShowDialog();
                     MouseX.Enabled = true;
+                    LinkToProgram.Start();
                     // ShowDialog runs a nested message loop, so timer scans and device messages
                     // keep being handled while the dialog is open. A scan that finds no device
                     // closes the dialog and sets Update to null, and then there is no result to
@@ -296,7 +297,7 @@ namespace GAMINGAPP
                     if (count == 5 && GetFW[0] != 0xB0)
                     {
                         Update = new WindowControl.FirmwareUpdate.DS300(System.Convert.ToInt32(Define.DeviceVID, 16), System.Convert.ToInt32(Define.DevicePID, 16), Text137);
-                        MouseX.Enabled = false; LinkToProgram.Stop(); Update.ShowDialog(); MouseX.Enabled = true;
+                        MouseX.Enabled = false; LinkToProgram.Stop(); Update.ShowDialog(); MouseX.Enabled = true; LinkToProgram.Start();
                         if (Update == null) { return; }
                         if (Update.DialogResult.Value)
                         {
@@ -885,7 +886,7 @@ namespace GAMINGAPP
             {
                 // Without "true" as the first argument, scanning starts now and the balloon is
                 // shown. With it, nothing is scanned until the tray icon is clicked.
-                if (App.Args[0] != "true") { StartListDevice.Start(); notifyIcon.ShowBalloonTip(2000, notifyIcon.Text, "", System.Windows.Forms.ToolTipIcon.Info); }
+                if (App.Args[0] != "true") { StartListDevice.Start(); notifyIcon.ShowBalloonTip(2000, notifyIcon.Text, Text139, System.Windows.Forms.ToolTipIcon.Info); }
 
             }
             catch (System.SystemException) { }
