@@ -833,7 +833,7 @@ namespace GAMINGAPP.WindowControl {
 					0
 				};
 			}
-			else if(Function==MainPage.Language.Text070)
+			else if(Function==MainPage.Language.Text038)
 			{
 				array=new byte[5] {
 					22,
@@ -843,7 +843,7 @@ namespace GAMINGAPP.WindowControl {
 					0
 				};
 			}
-			else if(Function==MainPage.Language.Text071)
+			else if(Function==MainPage.Language.Text039)
 			{
 				array=new byte[5] {
 					22,
@@ -853,7 +853,7 @@ namespace GAMINGAPP.WindowControl {
 					0
 				};
 			}
-			else if(Function==MainPage.Language.Text072)
+			else if(Function==MainPage.Language.Text040)
 			{
 				array=new byte[5] {
 					22,
@@ -863,7 +863,7 @@ namespace GAMINGAPP.WindowControl {
 					0
 				};
 			}
-			else if(Function==MainPage.Language.Text073)
+			else if(Function==MainPage.Language.Text041)
 			{
 				array=new byte[5] {
 					22,

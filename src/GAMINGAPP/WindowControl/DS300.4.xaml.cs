@@ -1,5 +1,5 @@
-using GAMINGAPP.EEPROM;
-using GAMINGAPP.MainPage;
+using EEPROM;
+using MainPage;
 using Microsoft.Win32;
 using System;
 using System.Text.RegularExpressions;

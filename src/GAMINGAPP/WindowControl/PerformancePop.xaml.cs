@@ -240,12 +240,12 @@ namespace GAMINGAPP.WindowControl
 
         private void TextBox_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            MainPage.LabelSet.BackGround((TextBox)sender, new Uri("pack://application:,,,/Launcher;component/Resources/DS300/TextBox/2_D.png"), Color2);
+            MainPage.LabelSet.BackGround((TextBox)sender, new Uri("pack://application:,,,/PELRAVEL Interceptor DS300 GAMING Mouse;component/Resources/DS300/TextBox/2_D.png"), Color2);
         }
 
         private void TextBox_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            MainPage.LabelSet.BackGround((TextBox)sender, new Uri("pack://application:,,,/Launcher;component/Resources/DS300/TextBox/2_N.png"), Color2);
+            MainPage.LabelSet.BackGround((TextBox)sender, new Uri("pack://application:,,,/PELRAVEL Interceptor DS300 GAMING Mouse;component/Resources/DS300/TextBox/2_N.png"), Color2);
         }
 
         private void Slider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
