@@ -12,7 +12,7 @@ namespace TaskScheduler
 
     public enum _TASK_TRIGGER_TYPE2 { TASK_TRIGGER_LOGON = 9 }
     public enum _TASK_ACTION_TYPE { TASK_ACTION_EXEC = 0 }
-    public enum _TASK_RUNLEVEL { TASK_RUNLEVEL_LUA = 0, TASK_RUNLEVEL_HIGHEST = 1 }
+    public enum _TASK_RUNLEVEL { TASK_RUNLEVEL_HIGHEST = 1 }
     public enum _TASK_LOGON_TYPE { TASK_LOGON_NONE = 0 }
 
     public interface IExecAction { string Path { get; set; } }
@@ -29,7 +29,7 @@ namespace TaskScheduler
     public class TaskSettings
     {
         public string ExecutionTimeLimit { get; set; } = "";
-        public bool DisallowStartIfOnBatteries { get; set; } = true;
+        public bool DisallowStartIfOnBatteries { get; set; }
         public bool RunOnlyIfIdle { get; set; }
     }
 
