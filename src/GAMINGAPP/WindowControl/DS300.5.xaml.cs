@@ -209,9 +209,10 @@ namespace GAMINGAPP.WindowControl{
 						}
 						
 						KeyData.Action = MData[0];
-						KeyData.Button = MData[1];
-						KeyData.Type = MData[2];
-						KeyData.Delay = MData[3];
+						// Type and Delay are the last two fields; the "," key's Button holds commas.
+						KeyData.Button = string.Join(",", MData, 1, MData.Length - 3);
+						KeyData.Type = MData[MData.Length - 2];
+						KeyData.Delay = MData[MData.Length - 1];
 						
 						// Step numbers are 1-based.
 						KeyData.No = (Items + 1).ToString();
