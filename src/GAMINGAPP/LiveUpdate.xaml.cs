@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Threading;
 using System.Diagnostics;
+using System.Globalization;
 using System.Net;
 using TaskScheduler;
 using System.Resources;
@@ -128,7 +129,7 @@ namespace GAMINGAPP
        
         void CheckVer()
         {
-            string weblinks = "http://updates.example/app/ds300/Ver.txt";
+            string weblinks = "https://updates.example/app/ds300/Ver.txt";
             try
             {
                 httpRequest = (HttpWebRequest)WebRequest.Create(weblinks);
@@ -160,15 +161,16 @@ namespace GAMINGAPP
                 catch (SystemException)
                 {
                     fs.Close();
-                    checkweb = true;
+                    // checkfail is set first: the timer reads checkweb and then checkfail.
                     checkfail = true;
+                    checkweb = true;
                 }
             }
         }
 
         void CheckFile()
         {
-            string weblinks = "http://updates.example/app/ds300/DS300.exe";
+            string weblinks = "https://updates.example/app/ds300/DS300.exe";
             try
             {
                 httpRequest = (HttpWebRequest)WebRequest.Create(weblinks);
@@ -200,8 +202,9 @@ namespace GAMINGAPP
                 catch (SystemException)           
                 {
                     fs.Close();
-                    checkweb = true;
+                    // checkfail is set first: the timer reads checkweb and then checkfail.
                     checkfail = true;
+                    checkweb = true;
                 }
             }
         }
@@ -249,6 +252,7 @@ namespace GAMINGAPP
                     catch (SystemException)
                     {
                         fs.Close();
+                        httpResponse.Close();
                         this.OK.Visibility = Visibility.Hidden;
                         this.Cancel.Visibility = Visibility.Hidden;
                         this.OK2.Visibility = Visibility.Visible; 
@@ -273,7 +277,9 @@ namespace GAMINGAPP
                         String[] ReadBuffer;
                         ReadBuffer = System.IO.File.ReadAllLines(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
 
-                        if (Convert.ToDouble(UIVer) < Convert.ToDouble(ReadBuffer[0]))
+                        // Versions are written with a "." whatever the system's culture. An empty or
+                        // non-numeric file counts as no newer version.
+                        if (ReadBuffer.Length > 0 && double.TryParse(ReadBuffer[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double WebVer) && Convert.ToDouble(UIVer, CultureInfo.InvariantCulture) < WebVer)
                         {
 
                             System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
@@ -359,6 +365,7 @@ namespace GAMINGAPP
                     catch (SystemException)
                     {
                         fs.Close();
+                        httpResponse.Close();
                         this.OK.Visibility = Visibility.Hidden;
                         this.Cancel.Visibility = Visibility.Hidden;
                         this.OK2.Visibility = Visibility.Visible;

@@ -282,14 +282,15 @@ namespace GAMINGAPP
                         Update = null;
                     }
                 }
-                else if ((Define.DeviceVersion == "4001" || Define.DeviceVersion == "4099") && MouseX.Text == DS300)
+                else if (int.TryParse(Define.DeviceVersion, out int VersionNumber) && VersionNumber >= 4001 && VersionNumber <= 4099 && MouseX.Text == DS300)
                 {
                     byte[] GetFW = { 0x0C, 0xC4, 0x08, 0x00 };
                     int count = 0;
                     do
                     {
                         count++;
-                        Functions.SetFeature(GetFW, Define.HIDDevice, 9);
+                        // The query is sent anew each time, since GetFW then holds the reply.
+                        Functions.SetFeature(new byte[] { 0x0C, 0xC4, 0x08, 0x00 }, Define.HIDDevice, 9);
                         GetFW = Functions.GetFeature(12, Define.HIDDevice, 9);
                     } while (count != 5 && GetFW[0] != 0xB0);
                     // With no valid reply after five tries, the update dialog opens without asking

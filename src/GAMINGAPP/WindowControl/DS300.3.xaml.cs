@@ -486,7 +486,9 @@ namespace GAMINGAPP.WindowControl
 
                                 // The delay measured up to this event is stored on the currently
                                 // selected step, as the wait after it. The very first step of an
-                                // empty list gets a delay of 0.
+                                // empty list gets a delay of 0. With steps but none selected, the
+                                // last step is selected first, as after an append.
+                                if (MacroListView.SelectedIndex == -1) MacroListView.SelectedIndex = MainPage.Macro.MacroList.Count - 1;
                                 if (MainPage.Macro.MacroList.Count > 0)
                                 {
                                     MainPage.Macro.MacroList[MacroListView.SelectedIndex].Delay = KeyData.Delay;

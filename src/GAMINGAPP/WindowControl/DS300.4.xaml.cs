@@ -139,7 +139,8 @@ namespace GAMINGAPP.WindowControl
                     bool Match;
                     // Picks a free name. A taken name is replaced by "NewProfile1", "NewProfile2"
                     // and so on until none matches, so a taken "Foo" becomes "NewProfile1", not
-                    // "Foo1". The match is an exact, case-sensitive string comparison.
+                    // "Foo1". Case is ignored in the match, as in the file system the profile is
+                    // written to.
                     do
                     {
                         I++;
@@ -147,7 +148,7 @@ namespace GAMINGAPP.WindowControl
 
                         for (int J = 0; J < ProfileComBoBox.Items.Count; J++)
                         {
-                            if (ProfileNameText.Text == (string)ProfileComBoBox.Items[J])
+                            if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[J], StringComparison.OrdinalIgnoreCase))
                             {
                                 ProfileNameText.Text = "NewProfile" + I;
                                 Match = true;
@@ -323,7 +324,7 @@ namespace GAMINGAPP.WindowControl
 
                     for (int I = 0; I < MacroListViewII.Items.Count; I++)
                     {
-                        if ((string)MacroListViewII.Items[I] == Open.SafeFileName)
+                        if ((string)MacroListViewII.Items[I] == Path.GetFileNameWithoutExtension(Open.SafeFileName))
                         {
                             MacroListViewII.SelectedIndex = I;
                             break;
@@ -452,7 +453,7 @@ namespace GAMINGAPP.WindowControl
 
                     for (int J = 0; J < ProfileComBoBox.Items.Count; J++)
                     {
-                        if (ProfileNameText.Text == (string)ProfileComBoBox.Items[J])
+                        if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[J], StringComparison.OrdinalIgnoreCase))
                         {
                             ProfileNameText.Text = "NewProfile" + I;
                             Match = true;
@@ -534,11 +535,16 @@ namespace GAMINGAPP.WindowControl
             if (ProfileComBoBox.SelectedIndex > -1 && ProfileComBoBox.Items.Count > 0 && e.Key == Key.Enter)
                 {
                     // Rename copies first and deletes second, so the old file is removed only
-                    // after the new one was written. If the copy throws, the old file stays.
-                    File.Copy(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileNameText.Text + ".mdpf");
-                    File.Delete(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+                    // after the new one was written. If the copy throws, as it does for a name
+                    // that is already taken (this profile's own or another's), the old file stays.
+                    try
+                    {
+                        File.Copy(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileNameText.Text + ".mdpf");
+                        File.Delete(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
 
-                    SetProfileList(ProfileNameText.Text);
+                        SetProfileList(ProfileNameText.Text);
+                    }
+                    catch (IOException) { }
                 }
             }
 
@@ -560,7 +566,7 @@ namespace GAMINGAPP.WindowControl
                     // append to it.
                     B.SelectAll();
                 }
-                else if (Convert.ToInt32(B.Text) > 60000)
+                else if (!int.TryParse(B.Text, out int Value) || Value > 60000)
                 {
                     B.Text = "60000";
                     B.SelectAll();
@@ -577,7 +583,7 @@ namespace GAMINGAPP.WindowControl
                     B.Text = "1";
                     B.SelectAll();
                 }
-                else if (Convert.ToInt32(B.Text) > 255)
+                else if (!int.TryParse(B.Text, out int Value) || Value > 255)
                 {
                     B.Text = "255";
                     B.SelectAll();

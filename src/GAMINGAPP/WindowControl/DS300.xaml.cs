@@ -218,7 +218,7 @@ namespace GAMINGAPP.WindowControl
                             N = false;
                             for (int i = 0; i < ProfileComBoBox.Items.Count; i++)
                             {
-                                if (ProfileNameText.Text == (string)ProfileComBoBox.Items[i])
+                                if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[i], StringComparison.OrdinalIgnoreCase))
                                 {
                                     ProfileNameText.Text = "NewProfile" + count;
                                     N = true;

@@ -191,7 +191,7 @@ namespace GAMINGAPP.WindowControl
                 // within "1".."254", so the next pass changes nothing.
                 textbox.Text = new Regex("[^0-9]").Replace(textbox.Text, "");
 
-                if (textbox.Text == "")
+                if (textbox.Text == "" || Convert.ToInt32(textbox.Text) == 0)
                 {
                     textbox.Text = "1";
                     textbox.SelectAll();

@@ -158,7 +158,7 @@ namespace GAMINGAPP.WindowControl
 
                 // The stage is the low hex digit of the stored stage byte: 0x42 formats as "42",
                 // giving 2. Only digits 0..3 check a radio below.
-                NowDPI = Convert.ToInt16(string.Format("{0:X2}", Data[0]).Substring(1, 1));
+                NowDPI = Convert.ToInt16(string.Format("{0:X2}", Data[0]).Substring(1, 1), 16);
 
                 DPI1X.Text = (Data[1] * 50).ToString();
                 DPI2X.Text = (Data[3] * 50).ToString();
@@ -169,6 +169,10 @@ namespace GAMINGAPP.WindowControl
                 DPI3Y.Text = (Data[6] * 50).ToString();
                 DPI4Y.Text = (Data[8] * 50).ToString();
 
+                // A radio that is already checked raises no Checked event, so the new profile's
+                // values for its stage are loaded by calling the handler directly.
+                RadioButton[] StageRadio = { DPI1Radio, DPI2Radio, DPI3Radio, DPI4Radio };
+                if (NowDPI >= 0 && NowDPI <= 3 && StageRadio[NowDPI].IsChecked == true) Radio_Checked(StageRadio[NowDPI], null);
                 switch (NowDPI)
                 {
                     case 0:
