@@ -879,7 +879,7 @@ namespace MainPage
         internal static string[] B86 = new string[] { "Keyboard Equal Sign", "86" };
         internal static string[] B87 = new string[] { "Keyboard Int'l 1", "87" };
         internal static string[] B88 = new string[] { "Keyboard Intl'2", "88" };
-        internal static string[] B89 = new string[] { "Keyboard Int'l 2", "89" };
+        internal static string[] B89 = new string[] { "Keyboard Int'l 3", "89" };
         internal static string[] B8A = new string[] { "Keyboard Int'l 4", "8A" };
         internal static string[] B8B = new string[] { "Keyboard Int'l 5", "8B" };
         internal static string[] B8C = new string[] { "Keyboard Int'l 6", "8C" };
@@ -1451,15 +1451,15 @@ namespace MainPage
                     Text137 = "韌體更新按下 OK 即可立即更新韌體,\n此程序將需要幾分鐘的時間.\n在更新期間請勿關閉電腦.";
                     Text138 = "非常好，您的產品已經完成更新.請按下 OK 結束.謝謝您.";
                     Text139 = "將 Northwind 滑鼠裝置插頭插入即可開始使用";
-                    // SelectMouse and EXIT are assigned again a few lines below with English text,
-                    // and those later values are what this case leaves behind.
+                    // SelectMouse and EXIT get the English texts first and their Chinese texts
+                    // after them, which are what this case leaves behind.
+                    SelectMouse = "Config Mouse";
+                    EXIT = "EXIT";
                     SelectMouse = "Comfit 滑鼠";
                     EXIT = "結束";
                     Text140 = "向上捲動";
                     Text141 = "向下捲動";
                     Text142 = "啟動/開始";
-                    SelectMouse = "Config Mouse";
-                    EXIT = "EXIT";
                     Text143 = "放大";
                     Text144 = "縮小";
                     Text145 = "剪下";
@@ -1527,10 +1527,7 @@ namespace MainPage
                     Text205 = "Copyright © 2015 PELRAVEL Co., LTD.";
                     Text206 = "All Rights Reserved";
                     Text207 = "警告";
-                    // Text208 gets the same text as Text088 here. With this set copied into the
-                    // keys, Text588 and Text708 both hold "儲存", and the Text588 check in
-                    // ReturnToolTipMultiLan answers first.
-                    Text208 = "儲存";
+                    Text208 = "確定";
                     Text209 = "取消";
                     Text210 = "套用";
                     Text211 = "重設";
@@ -1981,9 +1978,6 @@ namespace MainPage
             {
                 return Language.Text087;
             }
-            // In English "Save" is unique to this key. In Chinese, Text588 and Text708 both hold
-            // "儲存", so after a switch back to English that text becomes "Save" here, never Text208
-            // "OK".
             if (Data == Language.Text588)
             {
                 return Language.Text088;
@@ -2505,8 +2499,6 @@ namespace MainPage
                 return Language.Text207;
             }
 
-            // With the Chinese set loaded this key holds "儲存", like Text588, and that earlier
-            // check answers it.
             if (Data == Language.Text708)
             {
                 return Language.Text208;

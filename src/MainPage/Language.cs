@@ -454,26 +454,24 @@ namespace MainPage
         {
             try
             {
-                // The first two entries, page 1 usage 2 and page 1 usage 6, carry flag 1,
-                // RIDEV_REMOVE. The third entry, page 0x08 usage 0x4B, carries 0x100,
-                // RIDEV_INPUTSINK, so it stays registered and keeps delivering input while the
-                // window is out of focus.
+                // All three entries, page 1 usage 2, page 1 usage 6 and page 0x08 usage 0x4B,
+                // carry flag 1, RIDEV_REMOVE, which Windows accepts only with a null target.
                 RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[3];        // One for mouse, one for keyboard, one for HID
 
                 rid[0].usUsagePage = 0x01;
                 rid[0].usUsage = 0x02;
                 rid[0].dwFlags = 0x00000001;
-                rid[0].hwndTarget = Handle;
+                rid[0].hwndTarget = IntPtr.Zero;
 
                 rid[1].usUsagePage = 1;
                 rid[1].usUsage = 6;
                 rid[1].dwFlags = 0x00000001;
-                rid[1].hwndTarget = Handle;
+                rid[1].hwndTarget = IntPtr.Zero;
 
                 rid[2].usUsagePage = 0x0008;
                 rid[2].usUsage = 0x004B;
-                rid[2].dwFlags = 0x00000100;
-                rid[2].hwndTarget = Handle;
+                rid[2].dwFlags = 0x00000001;
+                rid[2].hwndTarget = IntPtr.Zero;
 
                 if (NativeMethods.RegisterRawInputDevices(rid, (uint)rid.Length, (uint)Marshal.SizeOf(rid[0])) == false)
                 {
@@ -496,11 +494,11 @@ namespace MainPage
             {
                 RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[1];
 
-                // Flag 0x100 registers this usage with RIDEV_INPUTSINK. Nothing is removed here.
+                // Flag 1 is RIDEV_REMOVE, which Windows accepts only with a null target.
                 rid[0].usUsagePage = 0x0008;
                 rid[0].usUsage = 0x004B;
-                rid[0].dwFlags = 0x00000100;
-                rid[0].hwndTarget = Handle;
+                rid[0].dwFlags = 0x00000001;
+                rid[0].hwndTarget = IntPtr.Zero;
 
                 if (NativeMethods.RegisterRawInputDevices(rid, (uint)rid.Length, (uint)Marshal.SizeOf(rid[0])) == false)
                 {

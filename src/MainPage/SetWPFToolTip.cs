@@ -146,8 +146,8 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "Label")
                 {
                     Label T = (Label)Control[i];
-                    // Content must be non-null here, or ToString throws before the empty check.
-                    if (T.Content.ToString() != "")
+                    // A Label without content gets no tooltip.
+                    if (T.Content != null && T.Content.ToString() != "")
                     {
                         ToolTipService.SetInitialShowDelay(T, ToolTipDelay);
                         ToolTipService.SetBetweenShowDelay(T, ToolTipshowDelay);
@@ -171,7 +171,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "RadioButton")
                 {
                     RadioButton T = (RadioButton)Control[i];
-                    if (T.Content.ToString() != "")
+                    if (T.Content != null && T.Content.ToString() != "")
                     {
                         ToolTipService.SetInitialShowDelay(T, ToolTipDelay);
                         ToolTipService.SetBetweenShowDelay(T, ToolTipshowDelay);
@@ -278,7 +278,8 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "Label")
                 {
                     Label T = (Label)Control[i];
-                    if (T.Content.ToString() != "")
+                    // Only text is translated; an image, a panel or no content stays as it is.
+                    if (T.Content is string && T.Content.ToString() != "")
                     {
                         T.Content = PathTextUI(T.Content.ToString());
                     }
@@ -294,7 +295,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "RadioButton")
                 {
                     RadioButton T = (RadioButton)Control[i];
-                    if (T.Content.ToString() != "")
+                    if (T.Content is string && T.Content.ToString() != "")
                     {
                         T.Content = PathTextUI(T.Content.ToString());
                     }
@@ -302,7 +303,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "Button")
                 {
                     Button T = (Button)Control[i];
-                    if (T.Content.ToString() != "")
+                    if (T.Content is string && T.Content.ToString() != "")
                     {
                         T.Content = PathTextUI(T.Content.ToString());
                     }
@@ -316,7 +317,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "CheckBox")
                 {
                     CheckBox T = (CheckBox)Control[i];
-                    if (T.Content.ToString() != "")
+                    if (T.Content is string && T.Content.ToString() != "")
                     {
                         T.Content = PathTextUI(T.Content.ToString());
                     }

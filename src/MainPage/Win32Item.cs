@@ -17,6 +17,7 @@ namespace MainPage
         {
             System.Windows.Forms.SaveFileDialog O = new System.Windows.Forms.SaveFileDialog();
             O.InitialDirectory = Floder;
+            O.Filter = filter;
 
             O.ShowDialog();
 
