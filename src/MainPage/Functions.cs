@@ -59,7 +59,7 @@ namespace MainPage
         /// </summary>
         internal static string DeviceError = "DeviceError!!";
         internal static string NoDevice = "Device Can not Ready!!please wait!!";
-        internal static string MutiDevice = "Muti Device!!Please remove other Device.";
+        internal static string MultiDevice = "Muti Device!!Please remove other Device.";
         internal static string connect = "Device connect!!";
         internal static string Restoring = "Restoring。。。";
         internal static string RestoreSuccess = "Restore Success!!";
@@ -82,7 +82,7 @@ namespace MainPage
 
 
         internal static string updatefail = "Firmware update fail,please plug and re updated mouse firmware!!";
-        internal static string updatesuccese = "Firmware update success!!,please plug mouse!!";
+        internal static string updatesuccess = "Firmware update success!!,please plug mouse!!";
     }
 
     #region WinForm Controls
@@ -456,7 +456,7 @@ namespace MainPage
             {
                 // All three entries, page 1 usage 2, page 1 usage 6 and page 0x08 usage 0x4B,
                 // carry flag 1, RIDEV_REMOVE, which Windows accepts only with a null target.
-                RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[3];        // One for mouse, one for keyboard, one for HID
+                RawHIDInput.RAWINPUTDEVICE[] rid = new RawHIDInput.RAWINPUTDEVICE[3];        // One for mouse, one for keyboard, one for HID
 
                 rid[0].usUsagePage = 0x01;
                 rid[0].usUsage = 0x02;
@@ -492,7 +492,7 @@ namespace MainPage
         {
             try
             {
-                RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[1];
+                RawHIDInput.RAWINPUTDEVICE[] rid = new RawHIDInput.RAWINPUTDEVICE[1];
 
                 // Flag 1 is RIDEV_REMOVE, which Windows accepts only with a null target.
                 rid[0].usUsagePage = 0x0008;
@@ -514,13 +514,13 @@ namespace MainPage
         /// register only keyboard
         /// </summary>
         /// <param name="Handle"></param>
-        internal static unsafe void RegKeybooardRawInput(IntPtr Handle)
+        internal static unsafe void RegKeyboardRawInput(IntPtr Handle)
         {
             try
             {
                 // Registers the keyboard with input delivered even when unfocused. A later
                 // registration of the same usage page and usage replaces this target window.
-                RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[1];
+                RawHIDInput.RAWINPUTDEVICE[] rid = new RawHIDInput.RAWINPUTDEVICE[1];
                 rid[0].usUsagePage = 0x01;
                 rid[0].usUsage = 0x06;
                 rid[0].dwFlags = 0x00000100;
@@ -547,7 +547,7 @@ namespace MainPage
             try
             {
                 // Failures are swallowed by the empty catch below.
-                RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[1];
+                RawHIDInput.RAWINPUTDEVICE[] rid = new RawHIDInput.RAWINPUTDEVICE[1];
                 rid[0].usUsagePage = 0x0008;
                 rid[0].usUsage = 0x004B;
                 rid[0].dwFlags = 0x00000100;
@@ -572,7 +572,7 @@ namespace MainPage
             {
                 // Mouse and keyboard are both registered with RIDEV_INPUTSINK toward Handle. Any
                 // earlier registration of the same usages moves to this window.
-                RawHIDInput.RAWINPUTDEV[] rid = new RawHIDInput.RAWINPUTDEV[2];        // One for mouse and one for keyboard
+                RawHIDInput.RAWINPUTDEVICE[] rid = new RawHIDInput.RAWINPUTDEVICE[2];        // One for mouse and one for keyboard
                 rid[0].usUsagePage = 0x01;
                 rid[0].usUsage = 0x02;
                 rid[0].dwFlags = 0x00000100;
@@ -601,7 +601,7 @@ namespace MainPage
         /// <param name="Code2"></param>
         /// <param name="Code3"></param>
         /// <returns></returns>
-        internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
+        internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
         {
             // Returns a two-element entry from the Language tables. Unmapped keys, and modifier
             // codes outside the values listed, return a new string[2] whose elements are both

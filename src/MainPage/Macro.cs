@@ -49,7 +49,7 @@ namespace MainPage
             int Code = 0;
             if (Convert.ToInt32(RawData[0][1]) == 1)
             {
-                string[] keycode = Functions.RetuenKeyboardHScanCode(Convert.ToInt16(RawData[2][5]), Convert.ToInt16(RawData[2][2]), Convert.ToInt32(RawData[2][1]), Convert.ToInt32(RawData[2][3]));
+                string[] keycode = Functions.ReturnKeyboardHScanCode(Convert.ToInt16(RawData[2][5]), Convert.ToInt16(RawData[2][2]), Convert.ToInt32(RawData[2][1]), Convert.ToInt32(RawData[2][3]));
                 if (keycode[0] == null)
                 {
                     return Step;

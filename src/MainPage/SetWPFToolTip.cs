@@ -106,7 +106,7 @@ namespace MainPage
         /// The lookup key is each control's current text. If SetText has already run, the key is
         /// the translated caption, not the original one.
         /// </summary>
-        internal static void SetToopTip(UIElementCollection Control)
+        internal static void SetToolTip(UIElementCollection Control)
         {
             for (int i = 0; Control.Count > i; i++)
             {
@@ -117,7 +117,7 @@ namespace MainPage
                     ToolTipService.SetInitialShowDelay(T, ToolTipDelay);
                     ToolTipService.SetBetweenShowDelay(T, ToolTipshowDelay);
 
-                    SetToopTip(T.Children);
+                    SetToolTip(T.Children);
                 }
                 else if (Control[i].GetType().Name == "ComboBox")
                 {
@@ -378,14 +378,14 @@ namespace MainPage
         /// Clears tooltips only, leaving the delay settings as they are. Button and CheckBox
         /// tooltips set by SetText are not listed here and stay.
         /// </summary>
-        internal static void SetToopTipToNull(UIElementCollection Control)
+        internal static void SetToolTipToNull(UIElementCollection Control)
         {
             for (int i = 0; Control.Count > i; i++)
             {
                 if (Control[i].GetType().Name == "Grid")
                 {
                     Grid T = (Grid)Control[i];
-                    SetToopTipToNull(T.Children);
+                    SetToolTipToNull(T.Children);
                 }
                 else if (Control[i].GetType().Name == "ComboBox")
                 {
@@ -396,7 +396,7 @@ namespace MainPage
                     {
                         for (int j = 0; T.Items.Count > j; j++)
                         {
-                            // Same cast rule as SetToopTip: a non-ComboBoxItem entry throws.
+                            // Same cast rule as SetToolTip: a non-ComboBoxItem entry throws.
                             ComboBoxItem P = (ComboBoxItem)T.Items[j];
                             P.ToolTip = null;
                         }

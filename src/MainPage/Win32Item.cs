@@ -13,10 +13,10 @@ namespace MainPage
         /// Shows a Windows Forms save dialog. Callers can detect a cancel only from the returned
         /// path, which stays empty unless a file was chosen.
         /// </summary>
-        internal static string Savefile(string filter, string Floder)
+        internal static string Savefile(string filter, string Folder)
         {
             System.Windows.Forms.SaveFileDialog O = new System.Windows.Forms.SaveFileDialog();
-            O.InitialDirectory = Floder;
+            O.InitialDirectory = Folder;
             O.Filter = filter;
 
             O.ShowDialog();

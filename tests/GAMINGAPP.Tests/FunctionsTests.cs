@@ -45,11 +45,11 @@ namespace GAMINGAPP.Tests
         [Fact]
         public void KeyboardScanCodesNameLettersShiftSidesAndNothingForUnmappedKeys()
         {
-            Assert.Equal(Language.B04, Functions.RetuenKeyboardHScanCode(65, 0x1E, 0, 256));
+            Assert.Equal(Language.B04, Functions.ReturnKeyboardHScanCode(65, 0x1E, 0, 256));
             // Left Shift is make code 42, right Shift 54; flags 0 is a press.
-            Assert.Equal(Language.BE1, Functions.RetuenKeyboardHScanCode(16, 42, 0, 256));
-            Assert.Equal(Language.BE5, Functions.RetuenKeyboardHScanCode(16, 54, 0, 256));
-            Assert.Equal(new string[2], Functions.RetuenKeyboardHScanCode(7, 0, 0, 256));
+            Assert.Equal(Language.BE1, Functions.ReturnKeyboardHScanCode(16, 42, 0, 256));
+            Assert.Equal(Language.BE5, Functions.ReturnKeyboardHScanCode(16, 54, 0, 256));
+            Assert.Equal(new string[2], Functions.ReturnKeyboardHScanCode(7, 0, 0, 256));
         }
 
         [Fact]

@@ -108,12 +108,12 @@ namespace GAMINGAPP.WindowControl
                 EnWrite();
 
                 //判斷目前List框是否有Profile資料
-                if (ProfileComBoBox.SelectedIndex > -1  && ProfileComBoBox.Items.Count > 0)
+                if (ProfileComboBox.SelectedIndex > -1  && ProfileComboBox.Items.Count > 0)
                 {
                     // Overwrites the selected profile file with the default that the checked radio
                     // button picks. If no radio is checked, nothing is written but the list is
                     // still reloaded.
-                    string ProfileName = (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex];
+                    string ProfileName = (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex];
 
                     //覆蓋成目前選擇的預設值
                     if (Profile1Radio.IsChecked == true)
@@ -126,7 +126,7 @@ namespace GAMINGAPP.WindowControl
                         File.WriteAllBytes(ProfileFolder + ProfileName + ".mdpf", GAMINGAPP.Properties.Resources.NewProfile4);
 
                     //讀取Profile
-                    ProfileComBoBox.SelectedIndex = -1;
+                    ProfileComboBox.SelectedIndex = -1;
                     SetProfileList(ProfileName);
                 }
                 else
@@ -146,9 +146,9 @@ namespace GAMINGAPP.WindowControl
                         I++;
                         Match = false;
 
-                        for (int J = 0; J < ProfileComBoBox.Items.Count; J++)
+                        for (int J = 0; J < ProfileComboBox.Items.Count; J++)
                         {
-                            if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[J], StringComparison.OrdinalIgnoreCase))
+                            if (string.Equals(ProfileNameText.Text, (string)ProfileComboBox.Items[J], StringComparison.OrdinalIgnoreCase))
                             {
                                 ProfileNameText.Text = "NewProfile" + I;
                                 Match = true;
@@ -168,7 +168,7 @@ namespace GAMINGAPP.WindowControl
                         File.WriteAllBytes(ProfileFolder + ProfileNameText.Text + ".mdpf", GAMINGAPP.Properties.Resources.NewProfile4);
 
                     //讀取Profile
-                    ProfileComBoBox.SelectedIndex = -1;
+                    ProfileComboBox.SelectedIndex = -1;
                     SetProfileList(ProfileNameText.Text);
                 }
             }
@@ -377,11 +377,11 @@ namespace GAMINGAPP.WindowControl
             {
                 try
                 {
-                    string ProfileName = (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + "_Copy";
+                    string ProfileName = (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + "_Copy";
 
                     // File.Copy fails if the "_Copy" file already exists or nothing is selected.
                     // The empty catch swallows that, so the button then does nothing.
-                    File.Copy(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileName + ".mdpf");
+                    File.Copy(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileName + ".mdpf");
 
                     //讀取Profile
                     SetProfileList(ProfileName);
@@ -390,18 +390,18 @@ namespace GAMINGAPP.WindowControl
             }
             else if (B.Name == "DeleteButton")
             {
-                if (ProfileComBoBox.SelectedIndex > -1 && ProfileComBoBox.Items.Count > 0)
+                if (ProfileComboBox.SelectedIndex > -1 && ProfileComboBox.Items.Count > 0)
                 {
-                    File.Delete(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+                    File.Delete(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf");
 
                     //重新列表
                     ListProfile();
 
                     //項目索引
-                    if (ProfileComBoBox.Items.Count > 0)
+                    if (ProfileComboBox.Items.Count > 0)
                     {
                         // After a delete, the first remaining profile is selected, if any is left.
-                        ProfileComBoBox.SelectedIndex = 0;
+                        ProfileComboBox.SelectedIndex = 0;
                     }
                 }
             }
@@ -425,7 +425,7 @@ namespace GAMINGAPP.WindowControl
             }
             else if (B.Name == "ExportButton")
             {
-                if (ProfileComBoBox.SelectedIndex > -1 && ProfileComBoBox.Items.Count > 0)
+                if (ProfileComboBox.SelectedIndex > -1 && ProfileComboBox.Items.Count > 0)
                 {
                     //另存檔名
                     SaveFileDialog Save = new SaveFileDialog();
@@ -435,7 +435,7 @@ namespace GAMINGAPP.WindowControl
 
                     if (Save.FileName != "")
                     {
-                        CopyFile((ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex]) + ".mdpf", Save.FileName);
+                        CopyFile((ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex]) + ".mdpf", Save.FileName);
                     }
                 }
             }
@@ -451,9 +451,9 @@ namespace GAMINGAPP.WindowControl
                     I++;
                     Match = false;
 
-                    for (int J = 0; J < ProfileComBoBox.Items.Count; J++)
+                    for (int J = 0; J < ProfileComboBox.Items.Count; J++)
                     {
-                        if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[J], StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(ProfileNameText.Text, (string)ProfileComboBox.Items[J], StringComparison.OrdinalIgnoreCase))
                         {
                             ProfileNameText.Text = "NewProfile" + I;
                             Match = true;
@@ -532,15 +532,15 @@ namespace GAMINGAPP.WindowControl
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             //重新命名檔名
-            if (ProfileComBoBox.SelectedIndex > -1 && ProfileComBoBox.Items.Count > 0 && e.Key == Key.Enter)
+            if (ProfileComboBox.SelectedIndex > -1 && ProfileComboBox.Items.Count > 0 && e.Key == Key.Enter)
                 {
                     // Rename copies first and deletes second, so the old file is removed only
                     // after the new one was written. If the copy throws, as it does for a name
                     // that is already taken (this profile's own or another's), the old file stays.
                     try
                     {
-                        File.Copy(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileNameText.Text + ".mdpf");
-                        File.Delete(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+                        File.Copy(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf", ProfileFolder + ProfileNameText.Text + ".mdpf");
+                        File.Delete(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf");
 
                         SetProfileList(ProfileNameText.Text);
                     }

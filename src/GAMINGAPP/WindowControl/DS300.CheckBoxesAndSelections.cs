@@ -180,7 +180,7 @@ namespace GAMINGAPP.WindowControl{
 			}
 		}
 		
-		private void LiseView_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+		private void ListView_SelectionChanged(object sender, SelectionChangedEventArgs e) {
 			ListView LViewControl = (ListView)sender;
 			
 			if (LViewControl.Name == "MacroListViewII") {
@@ -235,9 +235,9 @@ namespace GAMINGAPP.WindowControl{
 			}
 		}
 		
-		private void ProfileComBoBox_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-			if (ProfileComBoBox.SelectedIndex > -1 && ProfileComBoBox.Items.Count > 0) {
-				string[] ProfileData = File.ReadAllLines(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+		private void ProfileComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+			if (ProfileComboBox.SelectedIndex > -1 && ProfileComboBox.Items.Count > 0) {
+				string[] ProfileData = File.ReadAllLines(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf");
 				// Only the first line of the .mdpf file is used. A value that is not a number
 				// 0..255 makes Convert.ToByte throw.
 				ProfileData = ProfileData[0].Split(',');
@@ -253,7 +253,7 @@ namespace GAMINGAPP.WindowControl{
 					EEPROM.EEPROMAddress.ProfileAllData[NowSetting + 1024 + (4096 * NowProfile)] = Convert.ToByte(ProfileData[NowSetting + 256]);
 				}
 				
-				ProfileNameText.Text = (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex];
+				ProfileNameText.Text = (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex];
 				
 				// Values 4352..4369 follow the 256 + 4096 byte values as LinkON/LinkName, then an
 				// App/AppName pair for each of B1..B8. A line with fewer than 4370 fields throws

@@ -708,12 +708,12 @@ namespace GAMINGAPP.WindowControl
                             break;
                     }
 
-                    if (ProfileComBoBox.SelectedIndex != -1)
+                    if (ProfileComboBox.SelectedIndex != -1)
                     {
                         // The first line of the .mdpf file is comma-separated, and field 3 holds
                         // the stage marker in decimal, for example 66 for stage 3. Only that first
                         // line is written back.
-                        string[] temp = File.ReadAllLines(ProfileFolder + ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+                        string[] temp = File.ReadAllLines(ProfileFolder + ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf");
                         temp = temp[0].Split(',');
                         temp[3] = EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 3].ToString();
                         // This rejoins all the fields into temp[0] in their original order.
@@ -721,7 +721,7 @@ namespace GAMINGAPP.WindowControl
                         {
                             temp[0] += "," + temp[i];
                         }
-                        File.WriteAllLines(ProfileFolder + ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf", new string[] { temp[0] });
+                        File.WriteAllLines(ProfileFolder + ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf", new string[] { temp[0] });
                     }
                     DPISlider.ValueChanged += new RoutedPropertyChangedEventHandler<double>(Slider_ValueChanged);
                 }
@@ -756,7 +756,7 @@ namespace GAMINGAPP.WindowControl
             T3.DisplayMemberBinding = new Binding("Delay");
             Support.Visibility = System.Windows.Visibility.Collapsed;
             Lightoption.Visibility = System.Windows.Visibility.Collapsed;
-            MacroGird.Visibility = System.Windows.Visibility.Collapsed;
+            MacroGrid.Visibility = System.Windows.Visibility.Collapsed;
             Performance.Visibility = System.Windows.Visibility.Collapsed;
             MainControl.Visibility = System.Windows.Visibility.Collapsed;
             BW.WorkerReportsProgress = true;

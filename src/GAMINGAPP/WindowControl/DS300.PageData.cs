@@ -259,7 +259,7 @@ namespace GAMINGAPP.WindowControl {
 		/// with alpha 255, in the format LoadLightingPage parses. IsChecked must not be null,
 		/// because .Value on a null Nullable throws.
 		/// </summary>
-		private void SetCumColor() {
+		private void SetCustomColor() {
 			if(_11.IsChecked.Value)
 			{
 				_11.Background=new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)RSlider.Value, (byte)GSlider.Value, (byte)BSlider.Value));
@@ -318,7 +318,7 @@ namespace GAMINGAPP.WindowControl {
 		/// column. With no match, Circle does not move. The 322/50 offsets place the marker
 		/// relative to the bitmap's position.
 		/// </summary>
-		private void FindPixal() {
+		private void FindPixel() {
 			for(int i=0; ColorBitmap.Width>i; i++)
 			{
 				for(int j=0; ColorBitmap.Height>j; j++)
@@ -368,11 +368,11 @@ namespace GAMINGAPP.WindowControl {
 		}
 
 		private void ListProfile() {
-			ProfileComBoBox.Items.Clear();
+			ProfileComboBox.Items.Clear();
 			string[] files=System.IO.Directory.GetFiles(ProfileFolder, "*.mdpf", System.IO.SearchOption.AllDirectories);
 			for(int i=0; files.Length>i; i++)
 			{
-				ProfileComBoBox.Items.Add(files[i].Replace("\\\\", "\\").Replace(ProfileFolder, "").Replace(".mdpf", ""));
+				ProfileComboBox.Items.Add(files[i].Replace("\\\\", "\\").Replace(ProfileFolder, "").Replace(".mdpf", ""));
 			}
 		}
 
@@ -1111,7 +1111,7 @@ namespace GAMINGAPP.WindowControl {
 			ProgressGrid.Visibility=System.Windows.Visibility.Hidden;
 			Support.Visibility=System.Windows.Visibility.Visible;
 			Lightoption.Visibility=System.Windows.Visibility.Visible;
-			MacroGird.Visibility=System.Windows.Visibility.Visible;
+			MacroGrid.Visibility=System.Windows.Visibility.Visible;
 			Performance.Visibility=System.Windows.Visibility.Visible;
 			MainControl.Visibility=System.Windows.Visibility.Visible;
 			IsEnabled=true;

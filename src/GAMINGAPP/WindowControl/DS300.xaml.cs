@@ -201,7 +201,7 @@ namespace GAMINGAPP.WindowControl
                 {
                     byte[] ProName;
                     string[] SaveString;
-                    if (ProfileComBoBox.SelectedIndex == -1)
+                    if (ProfileComboBox.SelectedIndex == -1)
                     {
                         if (ProfileNameText.Text == "")
                         {
@@ -216,9 +216,9 @@ namespace GAMINGAPP.WindowControl
                         {
                             count++;
                             N = false;
-                            for (int i = 0; i < ProfileComBoBox.Items.Count; i++)
+                            for (int i = 0; i < ProfileComboBox.Items.Count; i++)
                             {
-                                if (string.Equals(ProfileNameText.Text, (string)ProfileComBoBox.Items[i], StringComparison.OrdinalIgnoreCase))
+                                if (string.Equals(ProfileNameText.Text, (string)ProfileComboBox.Items[i], StringComparison.OrdinalIgnoreCase))
                                 {
                                     ProfileNameText.Text = "NewProfile" + count;
                                     N = true;
@@ -236,7 +236,7 @@ namespace GAMINGAPP.WindowControl
                         }
                         // The old file is removed first so a rename does not leave it behind. An
                         // unchanged name is simply written again below.
-                        System.IO.File.Delete(ProfileFolder + (string)ProfileComBoBox.Items[ProfileComBoBox.SelectedIndex] + ".mdpf");
+                        System.IO.File.Delete(ProfileFolder + (string)ProfileComboBox.Items[ProfileComboBox.SelectedIndex] + ".mdpf");
                     }
                     ProName = Encoding.Unicode.GetBytes(ProfileNameText.Text);
                     // The name field holds at most 46 bytes, which is 23 UTF-16 characters, and
@@ -388,11 +388,11 @@ namespace GAMINGAPP.WindowControl
         {
             // If the name is not in the rebuilt list, the selection stays as ListProfile left it.
             ListProfile();
-            for (int i = 0; i < ProfileComBoBox.Items.Count; i++)
+            for (int i = 0; i < ProfileComboBox.Items.Count; i++)
             {
-                if (Text == (string)ProfileComBoBox.Items[i])
+                if (Text == (string)ProfileComboBox.Items[i])
                 {
-                    ProfileComBoBox.SelectedIndex = i;
+                    ProfileComboBox.SelectedIndex = i;
                     break;
                 }
             }

@@ -116,14 +116,14 @@ namespace GAMINGAPP.WindowControl
                     EnWrite();
                     return;
                 } else if (Use.Name == "MainRadio") { /* Setting Choice */
-                    MainPage.Functions.SetGridENVi(MacroGird, false, Visibility.Hidden);
+                    MainPage.Functions.SetGridENVi(MacroGrid, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Lightoption, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Support, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Performance, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(MainControl, true, Visibility.Visible);
                 } else if (Use.Name == "PerforRadio") {
                     MainPage.Functions.SetGridENVi(MainControl, false, Visibility.Hidden);
-                    MainPage.Functions.SetGridENVi(MacroGird, false, Visibility.Hidden);
+                    MainPage.Functions.SetGridENVi(MacroGrid, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Lightoption, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Support, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Performance, true, Visibility.Visible);
@@ -133,20 +133,20 @@ namespace GAMINGAPP.WindowControl
                     MainPage.Functions.SetGridENVi(MainControl, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Lightoption, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Support, false, Visibility.Hidden);
-                    // Performance is made visible along with MacroGird here, while the other page
+                    // Performance is made visible along with MacroGrid here, while the other page
                     // branches show a single grid.
                     MainPage.Functions.SetGridENVi(Performance, true, Visibility.Visible);
-                    MainPage.Functions.SetGridENVi(MacroGird, true, Visibility.Visible);
+                    MainPage.Functions.SetGridENVi(MacroGrid, true, Visibility.Visible);
                 } else if (Use.Name == "LightRadio") {
                     MainPage.Functions.SetGridENVi(MainControl, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Support, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Performance, false, Visibility.Hidden);
-                    MainPage.Functions.SetGridENVi(MacroGird, false, Visibility.Hidden);
+                    MainPage.Functions.SetGridENVi(MacroGrid, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Lightoption, true, Visibility.Visible);
                 } else if (Use.Name == "SupportRadio") {
                     MainPage.Functions.SetGridENVi(MainControl, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Performance, false, Visibility.Hidden);
-                    MainPage.Functions.SetGridENVi(MacroGird, false, Visibility.Hidden);
+                    MainPage.Functions.SetGridENVi(MacroGrid, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Lightoption, false, Visibility.Hidden);
                     MainPage.Functions.SetGridENVi(Support, true, Visibility.Visible);
                 } else if (Use.Name == "Profile1Radio") {  /* Profile Choice */
@@ -256,7 +256,7 @@ namespace GAMINGAPP.WindowControl
                 var btn = (RadioButton)(sender);
                 // The slider handlers are detached so that setting three values does not run
                 // Slider_ValueChanged three times, each writing one channel and calling
-                // SetCumColor. The colour is written once below, and the handlers are reattached
+                // SetCustomColor. The colour is written once below, and the handlers are reattached
                 // at the end.
                 RSlider.ValueChanged -= Slider_ValueChanged;
                 GSlider.ValueChanged -= Slider_ValueChanged;
@@ -357,7 +357,7 @@ namespace GAMINGAPP.WindowControl
                 // The (byte) casts truncate the slider doubles; the fixed presets are already
                 // whole numbers.
                 LOGOCOLOR.Background = new SolidColorBrush(Color.FromRgb((byte)RSlider.Value, (byte)GSlider.Value, (byte)BSlider.Value));
-                FindPixal();
+                FindPixel();
                 // Offsets 17, 18 and 19 hold R, G and B of the current profile.
                 EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 17] = (byte)RSlider.Value;
                 EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 18] = (byte)GSlider.Value;
@@ -388,19 +388,19 @@ namespace GAMINGAPP.WindowControl
                         MainPage.Functions.SetFeature(new byte[] { 0x0C, 0xC4, 0x0F, 0x00, 17, (byte)value }, MainPage.Define.HIDDevice, 9u);
                         RText.Text = value.ToString();
                         LOGOCOLOR.Background = new SolidColorBrush(Color.FromRgb((byte)RSlider.Value, (byte)GSlider.Value, (byte)BSlider.Value));
-                        SetCumColor();
+                        SetCustomColor();
                     } else if (slider.Name == "GSlider") {
                         EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 18] = (byte)value;
                         MainPage.Functions.SetFeature(new byte[] { 0x0C, 0xC4, 0x0F, 0x00, 18, (byte)value }, MainPage.Define.HIDDevice, 9u);
                         GText.Text = value.ToString();
                         LOGOCOLOR.Background = new SolidColorBrush(Color.FromRgb((byte)RSlider.Value, (byte)GSlider.Value, (byte)BSlider.Value));
-                        SetCumColor();
+                        SetCustomColor();
                     } else if (slider.Name == "BSlider") {
                         EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 19] = (byte)value;
                         MainPage.Functions.SetFeature(new byte[] { 0x0C, 0xC4, 0x0F, 0x00, 19, (byte)value }, MainPage.Define.HIDDevice, 9u);
                         BText.Text = value.ToString();
                         LOGOCOLOR.Background = new SolidColorBrush(Color.FromRgb((byte)RSlider.Value, (byte)GSlider.Value, (byte)BSlider.Value));
-                        SetCumColor();
+                        SetCustomColor();
                     } else if (slider.Name == "DPISlider") {
                         // Each DPI step has two bytes, both set to the slider value: NowDPI 1 uses
                         // offsets 6 and 7. The label shows value * 50, so 32 reads DPI2:1600. This

@@ -71,7 +71,7 @@ namespace GAMINGAPP.WindowControl
                 //分析滑鼠RawData                    
                 if (Convert.ToInt32(RawData[0][1]) == 1)
                 {
-                    string[] keycode = MainPage.Functions.RetuenKeyboardHScanCode(Convert.ToInt16(RawData[2][5]), Convert.ToInt16(RawData[2][2]), Convert.ToInt32(RawData[2][1]), Convert.ToInt32(RawData[2][3]));
+                    string[] keycode = MainPage.Functions.ReturnKeyboardHScanCode(Convert.ToInt16(RawData[2][5]), Convert.ToInt16(RawData[2][2]), Convert.ToInt32(RawData[2][1]), Convert.ToInt32(RawData[2][3]));
                     // On every event for key 16, 17, 18 or 91, press or release, the modifier is
                     // cleared first. A release therefore drops it, and a press sets exactly one
                     // bit below.
@@ -243,7 +243,7 @@ namespace GAMINGAPP.WindowControl
             //獲得視窗Handle
             IntPtr Handle = new WindowInteropHelper(this).Handle;
             //註冊RawData資料
-            MainPage.Functions.RegKeybooardRawInput(Handle);
+            MainPage.Functions.RegKeyboardRawInput(Handle);
             // The handle exists only once the window is loaded, which is why registration and the
             // hook happen here.
             HwndSource hwndSource = HwndSource.FromHwnd(Handle);

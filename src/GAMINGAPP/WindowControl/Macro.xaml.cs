@@ -141,7 +141,7 @@ namespace GAMINGAPP.WindowControl
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             IntPtr hwnd = new WindowInteropHelper(this).Handle;
-            MainPage.Functions.RegKeybooardRawInput(hwnd);
+            MainPage.Functions.RegKeyboardRawInput(hwnd);
             HwndSource.FromHwnd(hwnd).AddHook(WndProc);
         }
 
