@@ -43,7 +43,7 @@ namespace GAMINGAPP
 
         System.Windows.Point WindowMouseXY = new System.Windows.Point(0, 0);
         SolidColorBrush Color1 = new SolidColorBrush(Colors.Transparent);
-        DispatcherTimer StartListDevice = new DispatcherTimer();
+        DispatcherTimer DownLoadVersion = new DispatcherTimer();
         DispatcherTimer DownLoadFile = new DispatcherTimer();
 
         System.IO.FileStream fs;
@@ -98,8 +98,8 @@ namespace GAMINGAPP
                 checkfail = false;
                 checkweb = false;
 
-                StartListDevice.Interval = new TimeSpan(0, 0, 0, 0, 10);
-                StartListDevice.Tick += new EventHandler(StartListDevice_Tick);
+                DownLoadVersion.Interval = new TimeSpan(0, 0, 0, 0, 10);
+                DownLoadVersion.Tick += new EventHandler(DownLoadVersion_Tick);
                 DownLoadFile.Interval = new TimeSpan(0, 0, 0, 0, 500);
                 DownLoadFile.Tick += new EventHandler(DownLoadFile_Tick);
 
@@ -111,7 +111,7 @@ namespace GAMINGAPP
                     weblink = new System.Threading.Thread(new ThreadStart(CheckVer));                  
                     weblink.Start();
                 }
-                StartListDevice.Start();
+                DownLoadVersion.Start();
                 this.OK.Visibility=Visibility.Hidden; 
                 this.Cancel.Visibility=Visibility.Hidden;
                 this.OK2.Visibility=Visibility.Hidden; 
@@ -209,7 +209,7 @@ namespace GAMINGAPP
             }
         }
 
-        private void StartListDevice_Tick(object sender, EventArgs e)
+        private void DownLoadVersion_Tick(object sender, EventArgs e)
         {
             if (checkweb)
             {
@@ -221,7 +221,7 @@ namespace GAMINGAPP
                     this.OK2.Visibility = Visibility.Visible; 
                     System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
                     MessageBOX.Text = "Your current software is the latest version.";
-                    StartListDevice.Stop();
+                    DownLoadVersion.Stop();
                     PathUIString();
                     return;
                 }
@@ -233,7 +233,7 @@ namespace GAMINGAPP
                     this.OK2.Visibility = Visibility.Visible; 
                     System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
                     MessageBOX.Text = "Your current software is the latest version.";
-                    StartListDevice.Stop();
+                    DownLoadVersion.Stop();
                     PathUIString(); 
                     return;
                 }
@@ -258,7 +258,7 @@ namespace GAMINGAPP
                         this.OK2.Visibility = Visibility.Visible; 
                         System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
                         MessageBOX.Text = "Your current software is the latest version.";
-                        StartListDevice.Stop();
+                        DownLoadVersion.Stop();
                         PathUIString();
                         return;
                     }
@@ -272,7 +272,7 @@ namespace GAMINGAPP
                         fs.Close();
                         httpResponse.Close();
 
-                        StartListDevice.Stop();
+                        DownLoadVersion.Stop();
 
                         String[] ReadBuffer;
                         ReadBuffer = System.IO.File.ReadAllLines(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
@@ -300,7 +300,7 @@ namespace GAMINGAPP
                             this.OK2.Visibility = Visibility.Visible; 
                             System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
                             MessageBOX.Text = "Your current software is the latest version.";
-                            StartListDevice.Stop();
+                            DownLoadVersion.Stop();
                             PathUIString();
                         }
                     }
@@ -313,7 +313,7 @@ namespace GAMINGAPP
                     this.OK2.Visibility = Visibility.Visible; 
                     System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PELRAVEL\\GAMING MOUSE\\DS300\\Ver.txt");
                     MessageBOX.Text = "Your current software is the latest version.";
-                    StartListDevice.Stop();
+                    DownLoadVersion.Stop();
                     PathUIString();
                     return;
                 }

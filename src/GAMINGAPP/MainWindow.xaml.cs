@@ -446,11 +446,11 @@ namespace GAMINGAPP
                     {
                         if (OSDON)
                         {
-                            int id = System.Convert.ToInt32(_ArrayList[0][1]);
-                            // Only report ID 2 from the MI_01&COL03 collection drives the overlay.
+                            int type = System.Convert.ToInt32(_ArrayList[0][1]);
+                            // Only HID input (type 2) from the MI_01&COL03 collection drives the overlay.
                             // Restarting OSDTimer keeps the overlay visible until 2 s after the
                             // last such report.
-                            if (id == 2 && tmpName.Contains("MI_01&COL03"))
+                            if (type == 2 && tmpName.Contains("MI_01&COL03"))
                             {
                                 DS300OSD(_ArrayList);
                                 OSDTimer.Stop();
@@ -459,25 +459,25 @@ namespace GAMINGAPP
                         }
                     }
                     // Both values stay -1 unless the report tail is A303 or A203. The settings
-                    // window receives DPIL as wParam and Profile as lParam through the private
+                    // window receives Profile as wParam and DPIL as lParam through the private
                     // 0xFFFF message.
                     int DPIL = -1, Profile = -1;
                     if (StrData.Length > 4)
                     {
                         if (StrData.Substring(StrData.Length - 4, 4) == "A303")
                         {
-                            Profile = System.Convert.ToInt32(StrData.Substring(4, 2));
+                            DPIL = System.Convert.ToInt32(StrData.Substring(4, 2));
                         }
                         else if (StrData.Substring(StrData.Length - 4, 4) == "A203")
                         {
-                            DPIL = System.Convert.ToInt32(StrData.Substring(4, 2));
+                            Profile = System.Convert.ToInt32(StrData.Substring(4, 2));
                         }
                     }
                     // The settings window is recognised by its title, so a different title stops
                     // these notices.
                     if (MWindow != null && MWindow.Title == "PELRAVEL Interceptor DS300 GAMING Mouse")
                     {
-                        NativeMethods.PostMessage(new WindowInteropHelper(MWindow).Handle, 0xFFFF, (IntPtr)DPIL, (IntPtr)Profile);
+                        NativeMethods.PostMessage(new WindowInteropHelper(MWindow).Handle, 0xFFFF, (IntPtr)Profile, (IntPtr)DPIL);
                     }
                 }
             }
@@ -1111,7 +1111,7 @@ namespace GAMINGAPP
             Topmost = false;
         }
 
-        private void HiddenOSD()
+        private void BringOSDToFront()
         {
             // Setting Topmost to the value it already holds changes nothing. It is cleared first
             // so that setting it again puts the window back on top.
@@ -1129,7 +1129,7 @@ namespace GAMINGAPP
             {
                 if (StrData.Substring(StrData.Length - 4, 4) == "A303")
                 {
-                    HiddenOSD();
+                    BringOSDToFront();
                     LabelSet.BackGround(this, new Uri("pack://application:,,,/Resources/OSD/OSD_BG.png"));
                     GRID.Visibility = System.Windows.Visibility.Visible;
                     Profile.Visibility = System.Windows.Visibility.Hidden;
@@ -1158,7 +1158,7 @@ namespace GAMINGAPP
                 }
                 else if (StrData.Substring(StrData.Length - 4, 4) == "A203")
                 {
-                    HiddenOSD();
+                    BringOSDToFront();
                     LabelSet.BackGround(this, new Uri("pack://application:,,,/Resources/OSD/OSD_BG.png"));
                     GRID.Visibility = System.Windows.Visibility.Visible;
                     FLV.Visibility = System.Windows.Visibility.Hidden;

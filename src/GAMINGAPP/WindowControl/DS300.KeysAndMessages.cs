@@ -258,15 +258,15 @@ namespace GAMINGAPP.WindowControl
                     // bytes, eight buttons per profile. For example, NowProfile 1 and ButtonNum 2
                     // give 1024 + 512 * 10 = 6144, so the name length is read at 6149 and the name
                     // starts at 6150.
-                    int Lessthan30 = EEPROM.EEPROMAddress.ProfileAllData[1024 + 512 * (ButtonNum + NowProfile * 8) + 5];
+                    int NameLength = EEPROM.EEPROMAddress.ProfileAllData[1024 + 512 * (ButtonNum + NowProfile * 8) + 5];
 
-                    if (Lessthan30 == 0)
+                    if (NameLength == 0)
                     {
                         return MainPage.Language.Text509;
                     }
                     // The stored length counts bytes. Halving it gives UTF-16 characters, so 10
                     // bytes are 5 characters, and an odd count loses its last byte.
-                    Lessthan30 /= 2;
+                    NameLength /= 2;
                     for (int i = 0; i < b.Length; i++)
                     {
                         b[i] = EEPROM.EEPROMAddress.ProfileAllData[1024 + 512 * (ButtonNum + NowProfile * 8) + i + 6];
@@ -276,7 +276,7 @@ namespace GAMINGAPP.WindowControl
                     // the catch falls back to the bare macro label.
                     try
                     {
-                        return MainPage.Language.Text509 + "[" + Encoding.Unicode.GetString(b).Substring(0, Lessthan30) + "]";
+                        return MainPage.Language.Text509 + "[" + Encoding.Unicode.GetString(b).Substring(0, NameLength) + "]";
                     }
                     catch (SystemException)
                     {
@@ -364,23 +364,23 @@ namespace GAMINGAPP.WindowControl
         {
             MenuItem item = (MenuItem)sender;
             string Name = item.Header.ToString();
-            string ParentNameError = "";
+            string ParentName = "";
             // This walks up at most five menu levels to the top item whose parent is the Menu, and
-            // item.Name there identifies the button. ParentNameError ends as the header of the
+            // item.Name there identifies the button. ParentName ends as the header of the
             // level just below the top. For an item directly under the top, that is the clicked
             // header itself.
             for (int i = 0; i < 5; i++)
             {
                 if (item.Parent is MenuItem)
                 {
-                    ParentNameError = item.Header.ToString();
+                    ParentName = item.Header.ToString();
                     item = (MenuItem)item.Parent;
                 }
                 if (item.Parent is System.Windows.Controls.Menu)
                 {
                     // When CheckLeftButton returns true for this choice on this button, only the
                     // warning is shown and nothing is changed.
-                    if (CheckLeftButton(ParentNameError, item.Name))
+                    if (CheckLeftButton(ParentName, item.Name))
                     {
                         Warning DialogTemp = new Warning(MainPage.Language.Text135, true);
                         DialogTemp.Owner = this;
@@ -400,7 +400,7 @@ namespace GAMINGAPP.WindowControl
                     }
                     else
                     {
-                        if (ParentNameError == MainPage.Language.Text156)
+                        if (ParentName == MainPage.Language.Text156)
                         {
                             Macro Mc = new Macro(item.Name.Replace("B", ""), NowProfile);
                             Mc.Owner = this;
@@ -410,9 +410,9 @@ namespace GAMINGAPP.WindowControl
                             }
                             // The macro choice is saved under its category header rather than the
                             // header of the clicked macro.
-                            Name = ParentNameError;
+                            Name = ParentName;
                         }
-                        else if (ParentNameError == MainPage.Language.Text149)
+                        else if (ParentName == MainPage.Language.Text149)
                         {
                             string[] temp = MainPage.WinFormControls.SelectLinkFile(false);
                             // An empty path means no file was picked, so nothing is stored.

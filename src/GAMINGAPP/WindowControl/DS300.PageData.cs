@@ -489,11 +489,11 @@ namespace GAMINGAPP.WindowControl {
 			macrodatasave();
 		}
 
-		private void CopyFile(string filepath, string picfilepath) {
+		private void CopyFile(string filepath, string targetpath) {
 			try
 			{
 				// Overwrites the target, and any copy failure is silently ignored.
-				System.IO.File.Copy(filepath, picfilepath, true);
+				System.IO.File.Copy(filepath, targetpath, true);
 			}
 			catch(SystemException)
 			{

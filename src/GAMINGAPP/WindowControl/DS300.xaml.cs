@@ -131,8 +131,8 @@ namespace GAMINGAPP.WindowControl
             // A .mdpf file holds one comma-separated line of 4370 fields. The first 256 are header
             // bytes and the next 4096 are block bytes. Fields 4352 to 4369 are LinkON, LinkName,
             // then an App/AppName pair for each of B1 to B8.
-            string[] New = File.ReadAllLines(ProfileFolder + ProfileNameText.Text + ".mdpf");
-            New = New[0].Split(',');
+            string[] Fields = File.ReadAllLines(ProfileFolder + ProfileNameText.Text + ".mdpf");
+            Fields = Fields[0].Split(',');
             byte[] ProfileName = new byte[46];
             for(int i=0;i<4;i++)
             {
@@ -152,30 +152,30 @@ namespace GAMINGAPP.WindowControl
                         // slots sharing a name end up identical.
                         for (int j = 0; j < 256; j++)
                         {
-                            EEPROMAddress.ProfileAllData[j + (256 * i)] = Convert.ToByte(New[j]);
+                            EEPROMAddress.ProfileAllData[j + (256 * i)] = Convert.ToByte(Fields[j]);
                         }
                         for (int j = 0; j < 4096; j++)
                         {
-                            ProfileAllData[j + 1024 + (4096 * i)] = Convert.ToByte(New[j + 256]);
+                            ProfileAllData[j + 1024 + (4096 * i)] = Convert.ToByte(Fields[j + 256]);
                         }
-                        SetRegSetting("Profile"+i+"LinkON", New[4352]);
-                        SetRegSetting("Profile"+i+"LinkName", New[4353]);
-                        SetRegSetting("Profile"+i+"B1App", New[4354]);
-                        SetRegSetting("Profile"+i+"B1AppName", New[4355]);
-                        SetRegSetting("Profile"+i+"B2App", New[4356]);
-                        SetRegSetting("Profile"+i+"B2AppName", New[4357]);
-                        SetRegSetting("Profile"+i+"B3App", New[4358]);
-                        SetRegSetting("Profile"+i+"B3AppName", New[4359]);
-                        SetRegSetting("Profile"+i+"B4App", New[4360]);
-                        SetRegSetting("Profile"+i+"B4AppName", New[4361]);
-                        SetRegSetting("Profile"+i+"B5App", New[4362]);
-                        SetRegSetting("Profile"+i+"B5AppName", New[4363]);
-                        SetRegSetting("Profile"+i+"B6App", New[4364]);
-                        SetRegSetting("Profile"+i+"B6AppName", New[4365]);
-                        SetRegSetting("Profile"+i+"B7App", New[4366]);
-                        SetRegSetting("Profile"+i+"B7AppName", New[4367]);
-                        SetRegSetting("Profile"+i+"B8App", New[4368]);
-                        SetRegSetting("Profile" + i + "B8AppName", New[4369]);
+                        SetRegSetting("Profile"+i+"LinkON", Fields[4352]);
+                        SetRegSetting("Profile"+i+"LinkName", Fields[4353]);
+                        SetRegSetting("Profile"+i+"B1App", Fields[4354]);
+                        SetRegSetting("Profile"+i+"B1AppName", Fields[4355]);
+                        SetRegSetting("Profile"+i+"B2App", Fields[4356]);
+                        SetRegSetting("Profile"+i+"B2AppName", Fields[4357]);
+                        SetRegSetting("Profile"+i+"B3App", Fields[4358]);
+                        SetRegSetting("Profile"+i+"B3AppName", Fields[4359]);
+                        SetRegSetting("Profile"+i+"B4App", Fields[4360]);
+                        SetRegSetting("Profile"+i+"B4AppName", Fields[4361]);
+                        SetRegSetting("Profile"+i+"B5App", Fields[4362]);
+                        SetRegSetting("Profile"+i+"B5AppName", Fields[4363]);
+                        SetRegSetting("Profile"+i+"B6App", Fields[4364]);
+                        SetRegSetting("Profile"+i+"B6AppName", Fields[4365]);
+                        SetRegSetting("Profile"+i+"B7App", Fields[4366]);
+                        SetRegSetting("Profile"+i+"B7AppName", Fields[4367]);
+                        SetRegSetting("Profile"+i+"B8App", Fields[4368]);
+                        SetRegSetting("Profile" + i + "B8AppName", Fields[4369]);
                     }
                 }
             }
@@ -208,24 +208,24 @@ namespace GAMINGAPP.WindowControl
                             ProfileNameText.Text = "NewProfile";
                         }
                         int count = 0;
-                        bool N;
+                        bool NameTaken;
                         // An unsaved profile whose name is already listed is renamed NewProfile1,
                         // NewProfile2 and so on until no list entry matches. The count keeps
                         // rising across passes, so each retry tries a new name.
                         do
                         {
                             count++;
-                            N = false;
+                            NameTaken = false;
                             for (int i = 0; i < ProfileComboBox.Items.Count; i++)
                             {
                                 if (string.Equals(ProfileNameText.Text, (string)ProfileComboBox.Items[i], StringComparison.OrdinalIgnoreCase))
                                 {
                                     ProfileNameText.Text = "NewProfile" + count;
-                                    N = true;
+                                    NameTaken = true;
                                     break;
                                 }
                             }
-                        } while (N == true);
+                        } while (NameTaken == true);
 
                     }
                     else

@@ -49,13 +49,13 @@ namespace GAMINGAPP.WindowControl
 
         private void ListMacro()
         {
-            string[] Indexfolder = Directory.GetFiles(MacroFolder, "*.mcm", SearchOption.AllDirectories);
+            string[] MacroFiles = Directory.GetFiles(MacroFolder, "*.mcm", SearchOption.AllDirectories);
 
-            for (int i = 0; Indexfolder.Length > i; i++)
+            for (int i = 0; MacroFiles.Length > i; i++)
             {
                 // Items keep their subfolder path relative to MacroFolder without ".mcm".
                 // List_SelectionChanged rebuilds the file name from this.
-                List.Items.Add(Indexfolder[i].Replace("\\\\", "\\").Replace(MacroFolder, "").Replace(".mcm", ""));
+                List.Items.Add(MacroFiles[i].Replace("\\\\", "\\").Replace(MacroFolder, "").Replace(".mcm", ""));
                 List.SelectedIndex = -1;
             }
         }
