@@ -106,7 +106,7 @@ namespace GAMINGAPP.WindowControl.FirmwareUpdate
                 Progress.Value = ((double)FwUpdateStatus[0] + 1) / 12 * 100;
 
                 Byte[] UpdateFwCommand = new byte[2053];
-                byte CRC8 = 0;
+                byte Checksum = 0;
 
                 UpdateFirmwareTimer.Interval = new TimeSpan(0, 0, 0, 0, 1);
 
@@ -123,18 +123,18 @@ namespace GAMINGAPP.WindowControl.FirmwareUpdate
 
                 for (int i = 4; i < 2053; i++)
                 {
-                    CRC8 = (Byte)(CRC8 + UpdateFwCommand[i]);
+                    Checksum = (Byte)(Checksum + UpdateFwCommand[i]);
                 }
 
                 // A zero sum must stay zero, because 0xFF - 0 + 1 = 256 would make Convert.ToByte
                 // throw an OverflowException.
-                if (Convert.ToInt16(CRC8) != 0)
+                if (Checksum != 0)
                 {
                     // The checksum is the two's complement of the byte sum, so payload plus
                     // checksum sum to zero mod 256. For example, a sum of 0x37 gives 0xC9.
-                    CRC8 = Convert.ToByte((0xFF - CRC8) + 1);
+                    Checksum = Convert.ToByte((0xFF - Checksum) + 1);
                 }
-                UpdateFwCommand[3] = Convert.ToByte(CRC8);
+                UpdateFwCommand[3] = Checksum;
 
                 if (!MainPage.Functions.SetFeature(UpdateFwCommand, MainPage.Define.HIDDevice, 2053))
                 {
@@ -161,11 +161,9 @@ namespace GAMINGAPP.WindowControl.FirmwareUpdate
             {
                 if (FwUpdateStatus[0] != 16)
                 {
-                    Byte[] GetStatus = new byte[]{ };
+                    Byte[] GetStatus = MainPage.Functions.GetFeature(0, MainPage.Define.MouseDevice, 9);
 
-                    GetStatus = MainPage.Functions.GetFeature(0, MainPage.Define.MouseDevice, 9);
-
-                    if (Convert.ToInt16(GetStatus[1]) != 0xB0)
+                    if (GetStatus[1] != 0xB0)
                     {
                         // The count is rewound so the next tick resends the same chunk.
                         FwUpdateStatus[0]--;
@@ -173,7 +171,7 @@ namespace GAMINGAPP.WindowControl.FirmwareUpdate
                         CheckCMDOK = true;
                         return;
                     }
-                    else if (Convert.ToInt16(GetStatus[1]) == 0xB0)
+                    else if (GetStatus[1] == 0xB0)
                     {
                         CheckCMDOK = true;
 
