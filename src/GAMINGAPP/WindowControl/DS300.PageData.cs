@@ -68,7 +68,7 @@ namespace GAMINGAPP.WindowControl {
 			}
 			try
 			{
-				CursorSlider.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+206];
+				CursorSlider.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+CursorSpeed];
 			}
 			catch(SystemException)
 			{
@@ -76,7 +76,7 @@ namespace GAMINGAPP.WindowControl {
 			}
 			try
 			{
-				LeftSpeed.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+207];
+				LeftSpeed.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+LeftDSpeed];
 			}
 			catch(SystemException)
 			{
@@ -84,7 +84,7 @@ namespace GAMINGAPP.WindowControl {
 			}
 			try
 			{
-				ScrollSlider.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+208];
+				ScrollSlider.Value=EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+ScrollSpeed];
 			}
 			catch(SystemException)
 			{
@@ -989,7 +989,7 @@ namespace GAMINGAPP.WindowControl {
 				// from 28 to 63. Any other Address writes zeros.
 				switch(Address)
 				{
-					case 28:
+					case B1Byte:
 						array=new byte[5] {
 							1,
 							1,
@@ -998,7 +998,7 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 33:
+					case B2Byte:
 						array=new byte[5] {
 							1,
 							2,
@@ -1007,7 +1007,7 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 38:
+					case B3Byte:
 						array=new byte[5] {
 							1,
 							4,
@@ -1016,7 +1016,7 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 43:
+					case B4Byte:
 						array=new byte[5] {
 							1,
 							16,
@@ -1025,7 +1025,7 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 48:
+					case B5Byte:
 						array=new byte[5] {
 							1,
 							8,
@@ -1034,7 +1034,7 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 53:
+					case B6Byte:
 						array=new byte[5] {
 							11,
 							0,
@@ -1043,10 +1043,10 @@ namespace GAMINGAPP.WindowControl {
 							0
 						};
 						break;
-					case 58:
+					case B7Byte:
 						array=new byte[5];
 						break;
-					case 63:
+					case B8Byte:
 						array=new byte[5] {
 							0,
 							1,

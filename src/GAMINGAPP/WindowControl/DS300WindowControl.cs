@@ -427,9 +427,9 @@ namespace GAMINGAPP.WindowControl
                         var cv = (int)CursorSlider.Value / 2;
                         MainPage.NativeMethods.SystemParametersInfo(MainPage.Win32Sets.SPI_SETMOUSESPEED, 0, cv, MainPage.Win32Sets.SPIF_SENDCHANGE);
                         Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel", true).OpenSubKey("Mouse", true).SetValue("MouseSensitivity", cv.ToString(), Microsoft.Win32.RegistryValueKind.String);
-                        EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 206] = (byte)CursorSlider.Value;
-                    }else if(slider.Name == "LeftSpeed"){ EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 207] =  (byte)LeftSpeed.Value;}
-                    else if(slider.Name == "ScrollSlider"){EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 208] = (byte)ScrollSlider.Value;}
+                        EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + CursorSpeed] = (byte)CursorSlider.Value;
+                    }else if(slider.Name == "LeftSpeed"){ EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + LeftDSpeed] =  (byte)LeftSpeed.Value;}
+                    else if(slider.Name == "ScrollSlider"){EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + ScrollSpeed] = (byte)ScrollSlider.Value;}
                     EnWrite();
                 }
             }
