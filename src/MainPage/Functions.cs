@@ -229,7 +229,7 @@ namespace MainPage
             // read.
             for (int i = 0; i < Pstr.Length - 1; i++)
             {
-                if (Convert.ToInt32(Pstr[i]) != 0)
+                if (Pstr[i] != 0)
                 {
                     ShowPStr += Encoding.GetEncoding("BIG5").GetString(Pstr, i, 1);
                 }
@@ -252,7 +252,7 @@ namespace MainPage
             ShowPStr = string.Empty;
             for (int i = 0; i < Pstr.Length - 1; i++)
             {
-                if (Convert.ToInt32(Pstr[i]) != 0)
+                if (Pstr[i] != 0)
                 {
                     ShowPStr += Encoding.GetEncoding("BIG5").GetString(Pstr, i, 1);
                 }
@@ -279,7 +279,6 @@ namespace MainPage
             // less returns after a single check.
             Int64 A = 0;         //time definitions
             Stopwatch timer = new Stopwatch();   //.net 計時工具用stopwatch
-            A = 0;
             timer.Stop();
             timer.Start();
             A = timer.ElapsedMilliseconds;
@@ -597,11 +596,11 @@ namespace MainPage
         /// Return KeyBoard SacnCode string(SF  scanode1+Scz2)
         /// </summary>
         /// <param name="VirtualKeyCode"></param>
-        /// <param name="Code1"></param>
-        /// <param name="Code2"></param>
-        /// <param name="Code3"></param>
+        /// <param name="MakeCode"></param>
+        /// <param name="Flags"></param>
+        /// <param name="Message"></param>
         /// <returns></returns>
-        internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
+        internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int MakeCode, int Flags, int Message)
         {
             // Returns a two-element entry from the Language tables. Unmapped keys, and modifier
             // codes outside the values listed, return a new string[2] whose elements are both
@@ -613,11 +612,11 @@ namespace MainPage
                 case 12: return Language.B67;//legacy
                 case 13: return Language.B28;//enter
                 case 16://shift NEW!
-                    // Code1 selects between two Shift entries and Code2 selects the variant. Any
-                    // other Code1, or a Code2 other than 0 or 1, falls through to the empty pair.
-                    if (System.Convert.ToInt16(Code1) == 42)
+                    // MakeCode selects between two Shift entries and Flags selects the variant. Any
+                    // other MakeCode, or a Flags other than 0 or 1, falls through to the empty pair.
+                    if (MakeCode == 42)
                     {
-                        switch (System.Convert.ToInt16(Code2))
+                        switch (Flags)
                         {
                             case 0:
                                 return Language.BE1;
@@ -625,10 +624,10 @@ namespace MainPage
                                 return Language.BE11;
                         }
                     }
-                    else if (System.Convert.ToInt16(Code1) == 54)
+                    else if (MakeCode == 54)
                     {
 
-                        switch (System.Convert.ToInt16(Code2))
+                        switch (Flags)
                         {
                             case 0:
                                 return Language.BE5;
@@ -638,8 +637,8 @@ namespace MainPage
                     }
                     break;
                 case 17://Ctrl
-                    // Ctrl, Alt and the Windows key accept Code2 values 0 to 3 only.
-                    switch (System.Convert.ToInt16(Code2))
+                    // Ctrl, Alt and the Windows key accept Flags values 0 to 3 only.
+                    switch (Flags)
                     {
                         case 0:
                             return Language.BE0;
@@ -653,7 +652,7 @@ namespace MainPage
 
                     break;
                 case 18://alt
-                    switch (System.Convert.ToInt16(Code2))
+                    switch (Flags)
                     {
                         case 0:
                             return Language.BE2;
@@ -678,12 +677,12 @@ namespace MainPage
                 case 39: return Language.B4F;//right
                 case 40: return Language.B51;//Down
                 case 44:
-                    // PrtSc maps only when Code2 is 2 or 3.
-                    if (Code2 == 2)
+                    // PrtSc maps only when Flags is 2 or 3.
+                    if (Flags == 2)
                     {
                         return Language.B46;
                     }
-                    else if (Code2 == 3)
+                    else if (Flags == 3)
                     {
                         return Language.B461;
                     }
@@ -749,8 +748,8 @@ namespace MainPage
                         default: return Language.B1D;
                     }
                 case 91://左視窗鍵
-                    // Code2 values 0 and 1 both return BE71.
-                    switch (System.Convert.ToInt16(Code2))
+                    // Flags values 0 and 1 both return BE71.
+                    switch (Flags)
                     {
                         case 0:
                             return Language.BE71;
@@ -890,9 +889,9 @@ namespace MainPage
                     switch (Language.Lan)
                     {
                         case 1041:
-                            // Only a Code3 of 257 returns the plain entry. Any other value returns
+                            // Only a Message of 257 returns the plain entry. Any other value returns
                             // the entry with its second element raised by 0x80.
-                            if (Code3 == 257)//短按
+                            if (Message == 257)//短按
                             {
                                 return Language.B35;
                             }
@@ -911,7 +910,7 @@ namespace MainPage
                     switch (Language.Lan)
                     {
                         case 1041:
-                            if (Code3 == 257)//短按
+                            if (Message == 257)//短按
                             {
                                 return Language.B35;
                             }
@@ -923,8 +922,8 @@ namespace MainPage
                             return new string[2];//None
                     }
                 case 255:
-                    // For VK 255, the choice depends on Code1 rather than on Code2.
-                    switch (Code1)
+                    // For VK 255, the choice depends on MakeCode rather than on Flags.
+                    switch (MakeCode)
                     {
                         case 0x45: return Language.B48;//pause
                         case 0x5e: return Language.B66;//menu
@@ -947,18 +946,15 @@ namespace MainPage
             // SmallerLength bytes, then appends "...". The dots are not counted, so the result can
             // be 6 bytes over the limit. Example: "ABCDEF" is 12 bytes; with a limit of 8 it
             // becomes "ABCD...". Text already within the limit is returned without dots.
-            string R = string.Empty;
             byte[] X = System.Text.Encoding.Unicode.GetBytes(Data);
             if (X.Length > SmallerLength)
             {
-                int d = 0;
                 do
                 {
                     // With a negative SmallerLength the string shrinks to empty, and the next
                     // Remove(-1) throws ArgumentOutOfRangeException.
                     Data = Data.Remove(Data.Length - 1);
                     X = System.Text.Encoding.Unicode.GetBytes(Data);
-                    d++;
                 }
                 while (X.Length > SmallerLength);
                 return Data + "...";

@@ -158,14 +158,14 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "TextBlock")
                 {
                     TextBlock T = (TextBlock)Control[i];
-                    if (T.Text.ToString() != "")
+                    if (T.Text != "")
                     {
                         ToolTipService.SetInitialShowDelay(T, ToolTipDelay);
                         ToolTipService.SetBetweenShowDelay(T, ToolTipshowDelay);
                         // int.MaxValue milliseconds is about 24.8 days, so a TextBlock tooltip
                         // stays open while the pointer rests on it.
                         ToolTipService.SetShowDuration(T, int.MaxValue);
-                        T.ToolTip = PathToolTipUI(T.Text.ToString());
+                        T.ToolTip = PathToolTipUI(T.Text);
                     }
                 }
                 else if (Control[i].GetType().Name == "RadioButton")
@@ -182,11 +182,11 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "TextBox")
                 {
                     TextBox T = (TextBox)Control[i];
-                    if (T.Text.ToString() != "")
+                    if (T.Text != "")
                     {
                         ToolTipService.SetInitialShowDelay(T, ToolTipDelay);
                         ToolTipService.SetBetweenShowDelay(T, ToolTipshowDelay);
-                        T.ToolTip = PathToolTipUI(T.Text.ToString());
+                        T.ToolTip = PathToolTipUI(T.Text);
                     }
                 }
                 else if (Control[i].GetType().Name == "ListBox")
@@ -287,7 +287,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "TextBlock")
                 {
                     TextBlock T = (TextBlock)Control[i];
-                    if (T.Text.ToString() != "")
+                    if (T.Text != "")
                     {
                         T.Text = PathTextUI(T.Text);
                     }
@@ -330,7 +330,7 @@ namespace MainPage
                 else if (Control[i].GetType().Name == "TextBox")
                 {
                     TextBox T = (TextBox)Control[i];
-                    if (T.Text.ToString() != "")
+                    if (T.Text != "")
                     {
                         T.Text = PathTextUI(T.Text);
                     }

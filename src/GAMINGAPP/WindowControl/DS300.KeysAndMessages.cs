@@ -30,7 +30,7 @@ namespace GAMINGAPP.WindowControl
             string[] Key;
             switch (Data1)
             {
-                case (byte)0://No action
+                case 0://No action
                     switch (Data2)
                     {
                         case 0:
@@ -39,32 +39,30 @@ namespace GAMINGAPP.WindowControl
                             return MainPage.Language.Text641;
                     }
                     break;
-                case (byte)1://mouse
+                case 1://mouse
                     switch (Data2)
                     {
-                        case (byte)0x03:
+                        case 0x03:
                             break;
-                        case (byte)0x01://Left
+                        case 0x01://Left
                             return MainPage.Language.Text500;
-                        case (byte)0x02://RIGHT
+                        case 0x02://RIGHT
                             return MainPage.Language.Text501;
-                        case (byte)0x04://Middle
+                        case 0x04://Middle
                             return MainPage.Language.Text502;
-                        case (byte)0x08://Previous
+                        case 0x08://Previous
                             return MainPage.Language.Text504;
-                        case (byte)0x10://Next
+                        case 0x10://Next
                             return MainPage.Language.Text503;
                     }
                     break;
-                case (byte)2://KeyBoard
+                case 2://KeyBoard
                     string c;
                     string KeyName2;
                     c = Convert.ToString(Data2, 2);
-                    byte length22 = (byte)0;
                     while (c.Length < 8)
                     {
                         c = "0" + c;
-                        length22++;
                     }
                     KeyName2 = "";
                     // The modifiers sit in the low bits of Data2. After padding to 8 characters,
@@ -177,12 +175,12 @@ namespace GAMINGAPP.WindowControl
                         }
                     }
                     return KeyName2;
-                case (byte)3://Consumer
+                case 3://Consumer
                     // Data3 picks the group and Data2 the code within it. Pairs that are not
                     // listed fall through to the empty string.
                     switch (Data3)
                     {
-                        case (byte)0x00:
+                        case 0x00:
                             switch (Data2)
                             {
                                 case 233:
@@ -201,7 +199,7 @@ namespace GAMINGAPP.WindowControl
                                     return MainPage.Language.Text525;
                             }
                             break;
-                        case (byte)0x01:
+                        case 0x01:
                             switch (Data2)
                             {
                                 case 146:
@@ -214,7 +212,7 @@ namespace GAMINGAPP.WindowControl
                                     return MainPage.Language.Text518;
                             }
                             break;
-                        case (byte)0x02:
+                        case 0x02:
                             switch (Data2)
                             {
                                 case 35:
@@ -223,7 +221,7 @@ namespace GAMINGAPP.WindowControl
                             break;
                     }
                     break;
-                case (byte)4://Mouse Click
+                case 4://Mouse Click
                     switch (Data2)
                     {
                         case 3:
@@ -247,11 +245,11 @@ namespace GAMINGAPP.WindowControl
                             return string.Concat(MainPage.Language.Text512, "[M]->", "Browser Back", "[", Data3, "]");
                     }
                     break;
-                case (byte)5://KeyBoard Key
+                case 5://KeyBoard Key
                     // This passes true to GetKeyData, while the key combination case passes false.
                     Key = MainPage.Macro.GetKeyData(Data2, true);
                     return string.Concat(MainPage.Language.Text512, "[KB]->", Key[0], "[", Data3, "]");
-                case (byte)6://Macro
+                case 6://Macro
                     byte[] b = new byte[46];
 
                     // Each button of each profile owns a 512-byte block after the first 1024
@@ -282,19 +280,19 @@ namespace GAMINGAPP.WindowControl
                     {
                         return MainPage.Language.Text509;
                     }
-                case (byte)7://Multi(+)
+                case 7://Multi(+)
                     return MainPage.Language.Text651;
-                case (byte)8://Multi(-)
+                case 8://Multi(-)
                     return MainPage.Language.Text652;
-                case (byte)9://Multi Toggle
+                case 9://Multi Toggle
                     return MainPage.Language.Text505;
-                case (byte)0x0A://Multi Repeat
+                case 0x0A://Multi Repeat
                     return MainPage.Language.Text506;
-                case (byte)0x0B://DPI UP
+                case 0x0B://DPI UP
                     return MainPage.Language.Text542;
-                case (byte)0x0C://DPI DN
+                case 0x0C://DPI DN
                     return MainPage.Language.Text543;
-                case (byte)13://multimedia key
+                case 13://multimedia key
                     switch (Data2)
                     {
                         case 0://loop
@@ -318,26 +316,25 @@ namespace GAMINGAPP.WindowControl
                             return "";
                     }
                     return "";
-                case (byte)14://Console command
+                case 14://Console command
                     // These action types have no label text.
                     return "";
-                case (byte)15://Run App
+                case 15://Run App
                     // Only element 1 of the result is shown.
-                    c = MainPage.Functions.DS300SRunApp(NowProfile, ButtonNum, false)[1];
-                    return c;
-                case (byte)16://Profile Switch
+                    return MainPage.Functions.DS300SRunApp(NowProfile, ButtonNum, false)[1];
+                case 16://Profile Switch
                     return "";
-                case (byte)17://DPI Switch
+                case 17://DPI Switch
                     return "";
-                case (byte)18://WindowsButton
+                case 18://WindowsButton
                     return "";
-                case (byte)19://DPI Sync
+                case 19://DPI Sync
                     return "";
-                case (byte)20://MacroSequentialNext
+                case 20://MacroSequentialNext
                     return "";
-                case (byte)21://MacroSequentialBack
+                case 21://MacroSequentialBack
                     return "";
-                case (byte)22://Shortcut key
+                case 22://Shortcut key
                     switch (Data2)
                     {
                         case 0:
@@ -351,11 +348,11 @@ namespace GAMINGAPP.WindowControl
                         default:
                             return "";
                     }
-                case (byte)24: //Surround Sound
+                case 24: //Surround Sound
                     return MainPage.Language.Text515;
-                case (byte)23: //Green Power
+                case 23: //Green Power
                     return MainPage.Language.Text507;
-                case (byte)0xff://Disable
+                case 0xff://Disable
                     return MainPage.Language.Text508;
             }
             return "";
@@ -497,7 +494,6 @@ namespace GAMINGAPP.WindowControl
                                 {
                                     KeyData.Delay = "0";
                                 }
-                                KeyData.Delay = KeyData.Delay;
                                 if ((bool)Insert.IsChecked)
                                 {
                                     // With nothing to insert before, insert mode is switched off
@@ -749,8 +745,7 @@ namespace GAMINGAPP.WindowControl
             MainPage.Macro.initKeyDatax();
             // The hook is added on Loaded because the window handle exists by then, and device
             // messages and raw input reach WndProc only after this point.
-            var HWndSource = HwndSource.FromHwnd(new System.Windows.Interop.WindowInteropHelper(this).Handle);
-            HWndSource.AddHook(WndProc);
+            HwndSource.FromHwnd(new System.Windows.Interop.WindowInteropHelper(this).Handle).AddHook(WndProc);
             T1.DisplayMemberBinding = new Binding("Button");
             T2.DisplayMemberBinding = new Binding("Action");
             T3.DisplayMemberBinding = new Binding("Delay");

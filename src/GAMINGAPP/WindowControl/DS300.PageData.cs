@@ -46,11 +46,9 @@ namespace GAMINGAPP.WindowControl {
 			// Pads to 8 binary digits so that Substring(1, 7) drops bit 7, which is the same as b
 			// & 0x7F.
 			string text=Convert.ToString(EEPROM.EEPROMAddress.ProfileAllData[256*NowProfile+2], 2);
-			int num=0;
 			while(text.Length<8)
 			{
 				text="0"+text;
-				num++;
 			}
 			b=Convert.ToByte(text.Substring(1, 7), 2);
 			// Example: 0x85 keeps 5 in the low seven bits, and (5-1)/2 gives 2. If the low seven
@@ -325,7 +323,7 @@ namespace GAMINGAPP.WindowControl {
 				{
 					if(ColorBitmap.GetPixel(i, j).A!=0&&ColorBitmap.GetPixel(i, j).R==RSlider.Value&&ColorBitmap.GetPixel(i, j).G==GSlider.Value&&ColorBitmap.GetPixel(i, j).B==BSlider.Value)
 					{
-						Circle.Margin=new System.Windows.Thickness((double)(322+i), (double)(50+j), 0.0, 0.0);
+						Circle.Margin=new System.Windows.Thickness(322+i, 50+j, 0.0, 0.0);
 						break;
 					}
 				}
@@ -383,9 +381,7 @@ namespace GAMINGAPP.WindowControl {
 		/// saving.
 		/// </summary>
 		private void DelCommand(int index) {
-			int selectedIndex=index;
-			int num2=0;
-			MainPage.Macro.Macrox macrox=new MainPage.Macro.Macrox();
+			MainPage.Macro.Macrox macrox;
 			if(index>=0&&index<MacroListView.Items.Count)
 			{
 				macrox=MainPage.Macro.MacroList[index];
@@ -399,12 +395,11 @@ namespace GAMINGAPP.WindowControl {
 							{
 								if(MainPage.Macro.MacroList[i].Action==MainPage.Language.S76)
 								{
-									num2=i;
 									// Removing index first shifts the partner down by one. For
 									// example, with a pair at 2 and 5, indices 2 and then 4 are
 									// removed.
 									MainPage.Macro.MacroList.RemoveAt(index);
-									MainPage.Macro.MacroList.RemoveAt(num2-1);
+									MainPage.Macro.MacroList.RemoveAt(i-1);
 									break;
 								}
 							}
@@ -430,10 +425,9 @@ namespace GAMINGAPP.WindowControl {
 							{
 								if(MainPage.Macro.MacroList[num3].Action==MainPage.Language.S75)
 								{
-									num2=num3;
 									// Here the partner lies before index, so removing it first
 									// moves the original entry to index-1.
-									MainPage.Macro.MacroList.RemoveAt(num2);
+									MainPage.Macro.MacroList.RemoveAt(num3);
 									MainPage.Macro.MacroList.RemoveAt(index-1);
 									break;
 								}
@@ -467,18 +461,18 @@ namespace GAMINGAPP.WindowControl {
 				// list, the 32-bit branch sets -1 and the 64-bit branch keeps the old index.
 				if(Environment.Is64BitOperatingSystem)
 				{
-					if(selectedIndex>=MacroListView.Items.Count&&MacroListView.Items.Count!=0)
+					if(index>=MacroListView.Items.Count&&MacroListView.Items.Count!=0)
 					{
 						MacroListView.SelectedIndex=MacroListView.Items.Count-1;
 					}
 					else
 					{
-						MacroListView.SelectedIndex=selectedIndex;
+						MacroListView.SelectedIndex=index;
 					}
 				}
-				else if(selectedIndex<MacroListView.Items.Count)
+				else if(index<MacroListView.Items.Count)
 				{
-					MacroListView.SelectedIndex=selectedIndex;
+					MacroListView.SelectedIndex=index;
 				}
 				else
 				{
@@ -1066,7 +1060,7 @@ namespace GAMINGAPP.WindowControl {
 
 		private void ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
 			// Maps 0–100 percent onto 0–360 degrees, so 50 gives 180.
-			ProgressImage.RenderTransform=new System.Windows.Media.RotateTransform((double)e.ProgressPercentage*3.6);
+			ProgressImage.RenderTransform=new System.Windows.Media.RotateTransform(e.ProgressPercentage*3.6);
 		}
 
 		/// <summary>

@@ -405,8 +405,7 @@ namespace GAMINGAPP.WindowControl
 
         private byte[] LoadData(byte Block)
         {
-            byte[] Tempdata = Functions.HIDSetFeature(new byte[] { 12, 196, 19, Block, 0 }, Define.HIDDevice, Define.HIDDevice, 2053, 14, 0, 2053);
-            return Tempdata;
+            return Functions.HIDSetFeature(new byte[] { 12, 196, 19, Block, 0 }, Define.HIDDevice, Define.HIDDevice, 2053, 14, 0, 2053);
         }
 
         private byte GetButtonByte(string Button)

@@ -408,7 +408,7 @@ namespace GAMINGAPP.WindowControl
                         // report.
                         EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 4 + 2 * NowDPI] = (byte)DPISlider.Value;
                         EEPROM.EEPROMAddress.ProfileAllData[256 * NowProfile + 5 + 2 * NowDPI] = (byte)DPISlider.Value;
-                        DPITEXT.Text = "DPI" + (NowDPI+1).ToString() + ":" + ((double)DPISlider.Value*50);
+                        DPITEXT.Text = "DPI" + (NowDPI+1).ToString() + ":" + (DPISlider.Value*50);
                     } else if (slider.Name == "PollingSlider") {
                         // Slider positions 1 to 4 store 8, 4, 2 and 1 at byte 0; any other
                         // position leaves that byte as it was.

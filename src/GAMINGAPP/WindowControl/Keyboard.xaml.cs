@@ -66,8 +66,7 @@ namespace GAMINGAPP.WindowControl
             if (Msg == 0x00FF)
             {
                 //獲得RawData資訊
-                ArrayList[] RawData = new ArrayList[5];
-                RawData = MainPage.Functions.GetRawData(lParam);
+                ArrayList[] RawData = MainPage.Functions.GetRawData(lParam);
                 //分析滑鼠RawData                    
                 if (Convert.ToInt32(RawData[0][1]) == 1)
                 {

@@ -22,7 +22,7 @@ namespace GAMINGAPP.WindowControl
             //預設語系
             int Lang = MainPage.Language.LanguageSelect(0);
             //英文模式
-            int LangErr = MainPage.Language.LanguageSelect(0x409);
+            MainPage.Language.LanguageSelect(0x409);
             //每個語系解析
             MainPage.Language.PathText();
             MainPage.Language.LanguageSelect(Lang);

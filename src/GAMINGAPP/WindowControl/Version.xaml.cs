@@ -16,7 +16,7 @@ namespace GAMINGAPP.WindowControl
             //預設語系
             int Lang = MainPage.Language.LanguageSelect(0);
             //英文模式
-            int LangErr = MainPage.Language.LanguageSelect(0x409);
+            MainPage.Language.LanguageSelect(0x409);
             //每個語系解析
             MainPage.Language.PathText();
             MainPage.Language.LanguageSelect(Lang);
@@ -48,7 +48,7 @@ namespace GAMINGAPP.WindowControl
             }
             while (Try != 5 && Datas[0] != 0xb0);
             // The version byte is shown as three decimal digits after "1.", so 7 shows as "1.007".
-            FW.Content = "1." + string.Format("{0:000}", Convert.ToInt16(Datas[3]));
+            FW.Content = "1." + string.Format("{0:000}", Datas[3]);
 
             Try = 0;
             do
@@ -58,7 +58,7 @@ namespace GAMINGAPP.WindowControl
                 Datas = MainPage.Functions.GetFeature(0x0C, MainPage.Define.HIDDevice, 9);
             }
             while (Try != 5 && Datas[0] != 0xb0);
-            Sen.Content = "1." + string.Format("{0:000}", Convert.ToInt16(Datas[3]));
+            Sen.Content = "1." + string.Format("{0:000}", Datas[3]);
         }
         private void Window_MouseMove(object sender, System.Windows.Input.MouseEventArgs e)
         {
