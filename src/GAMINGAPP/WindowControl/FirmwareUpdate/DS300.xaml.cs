@@ -70,7 +70,7 @@ namespace GAMINGAPP.WindowControl.FirmwareUpdate
                     this.DragMove();
                 }
             }
-            catch (InvalidOperationException ex)
+            catch (InvalidOperationException)
             {
                 //no used 
             }
