@@ -58,13 +58,13 @@ namespace GAMINGAPP.WindowControl
                     break;
                 case 2://KeyBoard
                     string c;
-                    string KeyName2;
+                    string KeyName;
                     c = Convert.ToString(Data2, 2);
                     while (c.Length < 8)
                     {
                         c = "0" + c;
                     }
-                    KeyName2 = "";
+                    KeyName = "";
                     // The modifiers sit in the low bits of Data2. After padding to 8 characters,
                     // index 7 is bit 0 (Ctrl), 6 is Shift, 5 is Alt and 4 is Win. For example,
                     // Data2 = 5 gives "00000101", which shows as Ctrl then Alt.
@@ -100,39 +100,39 @@ namespace GAMINGAPP.WindowControl
                                 return MainPage.Language.Text148;
                             }
                         }
-                        KeyName2 += "Ctrl";
+                        KeyName += "Ctrl";
                     }
                     if (c.Substring(6, 1) == "1")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 += "+ Shift";
+                            KeyName += "+ Shift";
                         }
                         else
                         {
-                            KeyName2 += "Shift";
+                            KeyName += "Shift";
                         }
                     }
                     if (c.Substring(5, 1) == "1")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 += "+ Alt";
+                            KeyName += "+ Alt";
                         }
                         else
                         {
-                            KeyName2 += "Alt";
+                            KeyName += "Alt";
                         }
                     }
                     if (c.Substring(4, 1) == "1")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 += "+ Win";
+                            KeyName += "+ Win";
                         }
                         else
                         {
-                            KeyName2 += "Win";
+                            KeyName += "Win";
                         }
                     }
                     // Up to three keys are appended in the order Data3, Data4, Data5. A key whose
@@ -141,40 +141,40 @@ namespace GAMINGAPP.WindowControl
                     Key = MainPage.Macro.GetKeyData(Data3, false);
                     if (Key[0] != "")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 = KeyName2 + " + " + Key[0];
+                            KeyName = KeyName + " + " + Key[0];
                         }
                         else
                         {
-                            KeyName2 += Key[0];
+                            KeyName += Key[0];
                         }
                     }
                     Key = MainPage.Macro.GetKeyData(Data4, false);
                     if (Key[0] != "")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 = KeyName2 + " + " + Key[0];
+                            KeyName = KeyName + " + " + Key[0];
                         }
                         else
                         {
-                            KeyName2 += Key[0];
+                            KeyName += Key[0];
                         }
                     }
                     Key = MainPage.Macro.GetKeyData(Data5, false);
                     if (Key[0] != "")
                     {
-                        if (KeyName2 != "")
+                        if (KeyName != "")
                         {
-                            KeyName2 = KeyName2 + " + " + Key[0];
+                            KeyName = KeyName + " + " + Key[0];
                         }
                         else
                         {
-                            KeyName2 += Key[0];
+                            KeyName += Key[0];
                         }
                     }
-                    return KeyName2;
+                    return KeyName;
                 case 3://Consumer
                     // Data3 picks the group and Data2 the code within it. Pairs that are not
                     // listed fall through to the empty string.
