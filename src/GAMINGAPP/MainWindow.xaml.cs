@@ -447,7 +447,7 @@ namespace GAMINGAPP
                         if (OSDON)
                         {
                             int type = System.Convert.ToInt32(_ArrayList[0][1]);
-                            // Only HID input (type 2) from the MI_01&COL03 collection drives the overlay.
+                            // Only HID input (type 2) from MI_01&COL03 drives the overlay.
                             // Restarting OSDTimer keeps the overlay visible until 2 s after the
                             // last such report.
                             if (type == 2 && tmpName.Contains("MI_01&COL03"))
